@@ -1,0 +1,13 @@
+/// <summary>
+/// Stages of touch input, from the first touch until all fingers lift.
+/// </summary>
+public enum ControlState
+{
+	WaitingForFirstTouch,
+	WaitingForSecondTouch,
+	MovingCharacter,
+	WaitingForMovement,
+	ZoomingCamera,
+	RotatingCamera,
+	WaitingForNoFingers,
+}

@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Enciende_Apaga_Scripts : MonoBehaviour
+{
+	public string NombreScript;
+	public GameObject ObjetoDelScript;
+	public bool Encender = false;
+	public bool Apagar = false;
+
+	/// <summary>
+	/// Looks up the component by its type name as a string. A misspelled name finds no component.
+	/// </summary>
+	public void OnMouseDown()
+	{
+		bool bool_yes2;
+		bool_yes2 = true;
+		
+		if (Encender == bool_yes2)
+		{
+			ObjetoDelScript.GetComponent(NombreScript).active = true;
+		}
+
+		// Checked after Encender, so when both flags are set the component ends up switched off.
+		if (Apagar == bool_yes2)
+		{
+			ObjetoDelScript.GetComponent(NombreScript).active = false;
+		}
+
+	}
+}

@@ -1,0 +1,119 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Boo.Lang;
+using UnityEngine;
+using UnityScript.Lang;
+
+/// <summary>
+/// Tweens the object toward fixed targets and, after 1.2 seconds, destroys ObjetoMatar and spawns
+/// the Resources prefab named by ObjetoLLamar.
+/// </summary>
+[Serializable]
+public class Movimiento_objeto3 : MonoBehaviour
+{
+	public Transform YoMismo;
+
+	public int TiempoDeRecorrido;
+
+	public bool MovimientoX;
+
+	public float DestinoX;
+
+	public float DestinoY;
+
+	public float DestinoZ;
+
+	public iTween.EaseType Curva;
+
+	public bool Loop;
+
+	public iTween.LoopType TipoDeLoop;
+
+	public int TiempoDeRotacion;
+
+	public bool RotacionX;
+
+	public float DestinoRotacionX;
+
+	public float DestinoRotacionY;
+
+	public float DestinoRotacionZ;
+
+	public iTween.EaseType CurvaRotacion;
+
+	public bool LoopRotacion;
+
+	public iTween.LoopType RotacionDeLoop;
+
+	public GameObject ObjetoMatar;
+
+	public string ObjetoLLamar;
+
+	public GameObject ObjetoActivar;
+
+	public bool ApagarScript;
+
+	public string NombreScript;
+
+	/// <summary>
+	/// ApagarScript is true by default, so the destroy-and-spawn step runs unless it is turned off
+	/// in the inspector.
+	/// </summary>
+	public Movimiento_objeto3()
+	{
+		ApagarScript = true;
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	/// <summary>
+	/// This runs every frame, so the tweens are issued again each frame and a new esperaunpoco
+	/// coroutine starts each frame as well.
+	/// </summary>
+	public virtual void Update()
+	{
+		bool flag = true;
+		if (MovimientoX == flag && Loop == flag)
+		{
+			Hashtable hashtable = iTween.Hash("x", DestinoX, "time", TiempoDeRecorrido, "easeType", Curva, "loopType", TipoDeLoop, "z", DestinoZ, "y", DestinoY);
+			iTween.MoveTo(gameObject, hashtable);
+		}
+		if (MovimientoX == flag && !Loop)
+		{
+			Hashtable hashtable2 = iTween.Hash("x", DestinoX, "time", TiempoDeRecorrido, "easeType", Curva, "z", DestinoZ, "y", DestinoY);
+			iTween.MoveTo(gameObject, hashtable2);
+		}
+		if (RotacionX == flag && LoopRotacion == flag)
+		{
+			Hashtable hashtable3 = iTween.Hash("x", DestinoRotacionX, "time", TiempoDeRotacion, "easeType", CurvaRotacion, "loopType", RotacionDeLoop, "y", DestinoRotacionY, "z", DestinoRotacionZ);
+			iTween.RotateTo(gameObject, hashtable3);
+		}
+		if (RotacionX == flag && !LoopRotacion)
+		{
+			Hashtable hashtable4 = iTween.Hash("x", DestinoRotacionX, "time", TiempoDeRotacion, "easeType", CurvaRotacion, "y", DestinoRotacionY, "z", DestinoRotacionZ);
+			iTween.RotateTo(gameObject, hashtable4);
+		}
+		StartCoroutine(esperaunpoco());
+	}
+
+	/// <summary>
+	/// Every coroutine started from Update reaches this step, so if ObjetoMatar is this object or
+	/// an ancestor, destroying it stops the later ones. Otherwise one prefab is spawned per
+	/// coroutine.
+	/// </summary>
+	public virtual IEnumerator esperaunpoco()
+	{
+		bool flag = true;
+		yield return new WaitForSeconds(1.2f);
+		if (ApagarScript == flag)
+		{
+			Destroy(ObjetoMatar);
+			// Resources.Load needs the path relative to a Resources folder with no extension. If
+			// the prefab is not found, Instantiate receives null.
+			GameObject Activa = Instantiate(Resources.Load(ObjetoLLamar, typeof(GameObject))) as GameObject;
+		}
+	}
+}

@@ -1,0 +1,88 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class PlayerControlNoRotate : MonoBehaviour
+{
+	public GameObject bolaJuego;
+
+	public GameObject EsteObjeto;
+
+	public GameObject TodaElArea;
+
+	public float bjx;
+
+	public float bjy;
+
+	public float bjz;
+
+	public float TodaElAreax;
+
+	public float TodaElAreay;
+
+	public float TodaElAreaz;
+
+	public float EsteObjetox;
+
+	public float EsteObjetoy;
+
+	public float EsteObjetoz;
+
+	public virtual void Start()
+	{
+		// This overrides any reference set in the inspector. It needs an object tagged
+		// "Bolajuego", otherwise Update fails on a null.
+		bolaJuego = GameObject.FindGameObjectWithTag("Bolajuego");
+	}
+
+	/// <summary>
+	/// Samples the ball position and EsteObjeto's raw quaternion components in Update so
+	/// FixedUpdate can apply them.
+	/// </summary>
+	public virtual void Update()
+	{
+		bjx = bolaJuego.transform.position.x;
+		bjy = bolaJuego.transform.position.y;
+		bjz = bolaJuego.transform.position.z;
+		EsteObjetox = EsteObjeto.transform.rotation.x;
+		EsteObjetoy = EsteObjeto.transform.rotation.y;
+		EsteObjetoz = EsteObjeto.transform.rotation.z;
+	}
+
+	/// <summary>
+	/// Moves EsteObjeto onto the ball's sampled position. It then copies x, y and z of its
+	/// quaternion onto TodaElArea one by one, while TodaElArea keeps its own w.
+	/// </summary>
+	public virtual void FixedUpdate()
+	{
+		float x = bjx;
+		Vector3 position = EsteObjeto.transform.position;
+		float x2 = (position.x = x);
+		Vector3 vector = (EsteObjeto.transform.position = position);
+		float y = bjy;
+		Vector3 position2 = EsteObjeto.transform.position;
+		float y2 = (position2.y = y);
+		Vector3 vector2 = (EsteObjeto.transform.position = position2);
+		float z = bjz;
+		Vector3 position3 = EsteObjeto.transform.position;
+		float z2 = (position3.z = z);
+		Vector3 vector3 = (EsteObjeto.transform.position = position3);
+		float x3 = EsteObjetox;
+		Quaternion rotation = TodaElArea.transform.rotation;
+		float x4 = (rotation.x = x3);
+		Quaternion quaternion = (TodaElArea.transform.rotation = rotation);
+		float y3 = EsteObjetoy;
+		Quaternion rotation2 = TodaElArea.transform.rotation;
+		float y4 = (rotation2.y = y3);
+		Quaternion quaternion2 = (TodaElArea.transform.rotation = rotation2);
+		float z3 = EsteObjetoz;
+		Quaternion rotation3 = TodaElArea.transform.rotation;
+		float z4 = (rotation3.z = z3);
+		Quaternion quaternion3 = (TodaElArea.transform.rotation = rotation3);
+	}
+
+	public void Main()
+	{
+	}
+}

@@ -1,0 +1,32 @@
+using UnityEngine;
+[RequireComponent(typeof(AudioSource))]				// Require AudioSource component
+
+public class Reproduce_sonido_colision : MonoBehaviour 
+{
+	public AudioClip Sonido;
+	/// <summary>
+	/// Impacts with relative speed at or below this value make no sound.
+	/// </summary>
+	public float MagnitudColision;		// Velocidad de colision antes de reproducir el sonido
+	public float Pprefs;
+
+	public Reproduce_sonido_colision () {
+		MagnitudColision = 2.0f;
+	}
+
+	public virtual void Start () {
+		// Volume saved under FXVOLUMEN; a missing key reads as 0, which silences the source.
+		Pprefs = PlayerPrefs.GetFloat("FXVOLUMEN");
+		audio.volume = Pprefs;
+	}
+	
+	public virtual void OnCollisionEnter ( Collision collision  )
+	{
+		bool ne = collision.relativeVelocity.magnitude <= MagnitudColision;
+		if(!(ne)){
+			// The same volume is also passed as the one-shot scale, so the sound is played at
+			// volume squared, 0.5 giving 0.25.
+			audio.PlayOneShot (Sonido, Pprefs);	// Reproduce el sonido con una tasa (0.0 a 1.0)
+		}
+	}
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class X_Izq_Minus : MonoBehaviour
+{
+	public bool unavez;
+
+	public virtual void Start ()
+	{
+	}
+	
+	public virtual void Update ()
+	{
+	}
+	
+	public virtual IEnumerator OnMouseDown ()
+	{
+		// unavez ignores taps for 0.3 s. Each accepted tap takes off 2.5, down to 20, and is saved
+		// after the delay.
+		if (!unavez) {
+			unavez = true;
+			PlayerControl.tiltAngleX -=2.5f;
+			if (!(PlayerControl.tiltAngleX >= 20))
+				PlayerControl.tiltAngleX = 20;
+			yield return new WaitForSeconds (0.3f);
+			unavez = false;
+            PlayerPrefs.SetFloat ("tiltAngleX", PlayerControl.tiltAngleX);
+		}
+	}
+}
