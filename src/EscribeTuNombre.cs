@@ -14,7 +14,7 @@ public class EscribeTuNombre : MonoBehaviour
 	{
 	}
 	
-	public void OnGui()
+	public void OnGUI()
 	{
 		// Draws a 200 by 20 box in the top-left corner and limits the name to 25 characters.
 		Nombre = GUI.TextField(new Rect(10f, 10f, 200f, 20f), Nombre, 25);

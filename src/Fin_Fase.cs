@@ -19,10 +19,29 @@ public class Fin_Fase : MonoBehaviour
 
 	public void Start()
 	{
+		FIN = false;
 	}
 	
 	public void Update()
 	{
+	}
+	
+	public void OnTriggerEnter(Collider other)
+	{
+		if (other.gameObject.tag == "Bolajuego")
+		{
+			FIN = true;
+			Desactiva.SetActive(false);
+			DesactivaOtro.SetActive(false);
+			Desactiva2.SetActive(false);
+			DesactivaOtro2.SetActive(false);
+			Desactiva3.SetActive(false);
+			Desactiva4.SetActive(false);
+			Desactiva5.SetActive(false);
+			Activa.SetActive(true);
+			ActivaOtro.SetActive(true);
+			StartCoroutine(esperaunpoco());
+		}
 	}
 	
 	/// <summary>

@@ -96,6 +96,10 @@ public partial class Helice : MonoBehaviour
 
 	public virtual void SubeBaja()
 	{
+		if (AlturaActual < AlturaMaxima)
+		{
+			YoMismo.rigidbody.AddForce(Vector3.up * Fuerza);
+		}
 	}
 
 	public virtual void Main()

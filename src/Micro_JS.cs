@@ -17,9 +17,22 @@ public class Micro_JS : MonoBehaviour
 	}
 	public virtual void Update()
 	{
+		loudness = VolumenMedio() * sensitivity;
 		// The static copy lets other scripts read loudness without holding a reference to this
 		// component.
 		soplido = loudness;
+	}
+
+	// Mean of the absolute values of the last 128 samples recorded.
+	public virtual float VolumenMedio()
+	{
+		float[] datos = new float[128];
+		int inicio = Microphone.GetPosition("Built-in Microphone") - 128;
+		if (inicio < 0) inicio += audio.clip.samples;
+		audio.clip.GetData(datos, inicio);
+		float suma = 0f;
+		foreach (float dato in datos) suma += Mathf.Abs(dato);
+		return suma / 128;
 	}
 	
 	public virtual void Main()

@@ -18,7 +18,7 @@ public class SmoothFollow
 	
 	public float rotationDamping = 3f;
 	
-	public virtual void Fixedupdate ()
+	public virtual void FixedUpdate ()
 	{
 		Bolajuego = GameObject.FindWithTag("Bolajuego");
 		target = Bolajuego.transform;

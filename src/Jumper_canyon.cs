@@ -1,0 +1,9 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Jumper_canyon : MonoBehaviour
+{
+	[NonSerialized]
+	public static bool DisparoPapel;
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+[Serializable]
+public class MessageList : MonoBehaviour
+{
+	private static MessageList lista;
+
+	private List<GameObject> mensajes = new List<GameObject>();
+
+	public static MessageList Instance()
+	{
+		if (lista == null)
+		{
+			lista = (MessageList)FindObjectOfType(typeof(MessageList));
+			if (lista == null)
+			{
+				lista = new GameObject("MessageList").AddComponent<MessageList>();
+			}
+		}
+		return lista;
+	}
+
+	public void AddMessage(string texto)
+	{
+		mensajes.RemoveAll(m => m == null);
+		GameObject mensaje = new GameObject("Mensaje");
+		mensaje.AddComponent<TimedFadeText>();
+		mensaje.guiText.text = texto;
+		mensaje.transform.position = new Vector3(0.5f, 0.7f - 0.05f * mensajes.Count, 0);
+		mensajes.Add(mensaje);
+	}
+}

@@ -1,0 +1,30 @@
+// Stand-in for UnityScript.Lang of the UnityScript runtime: its growable Array and the Extensions helpers (array.length).
+using System.Collections.Generic;
+
+namespace UnityScript.Lang
+{
+	public class Array
+	{
+		private readonly List<object> items;
+
+		public Array(params object[] items)
+		{
+			this.items = new List<object>(items);
+		}
+
+		public object this[int index]
+		{
+			get { return items[index]; }
+			set { items[index] = value; }
+		}
+	}
+
+	public static class Extensions
+	{
+		/// <summary>UnityScript's array.length on a built-in array.</summary>
+		public static int get_length(System.Array a)
+		{
+			return a.Length;
+		}
+	}
+}
