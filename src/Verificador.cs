@@ -13,9 +13,10 @@ public class Verificador : MonoBehaviour
 	/// </summary>
 	public virtual void Start ()
 	{
-		// These checks are not exclusive. Blank names of one or two spaces also count as no name.
+		// The panel checks are not exclusive. Blank names of one or two spaces also count as no name,
+		// so they load nothing.
 		if (PlayerPrefs.GetInt ("ENG") == 1) {
-			if (PlayerPrefs.GetString ("PlayerName") != " Enter Your Name")
+			if (Array.IndexOf (new string[] { " Enter Your Name", string.Empty, " ", "  " }, PlayerPrefs.GetString ("PlayerName")) < 0)
 				Application.LoadLevel (pistaCargar);
 			if (PlayerPrefs.GetString ("PlayerName") == " Enter Your Name")
 				idiomas.SetActive (true);
@@ -28,7 +29,7 @@ public class Verificador : MonoBehaviour
 		}
 		
 		if (PlayerPrefs.GetInt ("SPA") == 1) {
-			if (PlayerPrefs.GetString ("PlayerName") != "Introduce tu Nombre")
+			if (Array.IndexOf (new string[] { "Introduce tu Nombre", string.Empty, " ", "  " }, PlayerPrefs.GetString ("PlayerName")) < 0)
 				Application.LoadLevel (pistaCargar);
 			if (PlayerPrefs.GetString ("PlayerName") == "Introduce tu Nombre")
 				idiomas.SetActive (true);
