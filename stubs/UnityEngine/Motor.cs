@@ -112,10 +112,7 @@ namespace UnityEngine
 
 		// ---------------------------------------------------------------- life cycle
 
-		internal static void Anadido(Component c)
-		{
-			if (cargando == 0 && c.gameObject.activeInHierarchy) Despertar(c.gameObject);
-		}
+		internal static void Anadido(Component c) { Despertar(c.gameObject); }
 
 		/// <summary>
 		/// Awake, and Main with it, for every behaviour of an object that has just become active
@@ -260,7 +257,7 @@ namespace UnityEngine
 			foreach (Component c in nuevos) Reenlazar(c, mapa);
 			copia.transform.position = posicion;
 			copia.transform.rotation = rotacion;
-			if (cargando == 0) Despertar(copia);
+			Despertar(copia);
 			return copia;
 		}
 

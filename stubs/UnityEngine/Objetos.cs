@@ -148,8 +148,7 @@ namespace UnityEngine
 		public Component AddComponent(Type type)
 		{
 			foreach (RequireComponent r in type.GetCustomAttributes(typeof(RequireComponent), true))
-				foreach (Type requerido in new Type[] { r.m_Type0, r.m_Type1, r.m_Type2 })
-					if (requerido != null && GetComponent(requerido) == null) AddComponent(requerido);
+				if (GetComponent(r.m_Type0) == null) AddComponent(r.m_Type0);
 			Component c = (Component)Activator.CreateInstance(type, true);
 			c.gameObject = this;
 			componentes.Add(c);
@@ -230,8 +229,6 @@ namespace UnityEngine
 		public Coroutine StartCoroutine(IEnumerator routine) { return Motor.Rutina(this, routine); }
 
 		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return Motor.Rutina(this, routine); }
-
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public class Transform : Component
@@ -266,7 +263,6 @@ namespace UnityEngine
 
 		public Vector3 up { get { return rotation * Vector3.up; } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
-		public Vector3 right { get { return rotation * Vector3.right; } }
 
 		/// <summary>
 		/// Setting the parent keeps the world position and rotation, as Unity does.
@@ -348,8 +344,6 @@ namespace UnityEngine
 	public sealed class RequireComponent : Attribute
 	{
 		public Type m_Type0;
-		public Type m_Type1;
-		public Type m_Type2;
 
 		public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
 	}

@@ -13,7 +13,6 @@ namespace UnityEngine
 		internal int frecuencia = 44100;
 
 		public int samples { get { return datos.Length; } }
-		public int frequency { get { return frecuencia; } }
 
 		/// <summary>
 		/// Copies samples from offsetSamples on, wrapping round the end of the clip.
@@ -39,7 +38,6 @@ namespace UnityEngine
 		public AudioClip clip;
 		public bool loop;
 		public bool mute;
-		public bool isPlaying;
 
 		/// <summary>
 		/// Every sound played, with the volume it was played at.
@@ -48,7 +46,6 @@ namespace UnityEngine
 
 		public void Play()
 		{
-			isPlaying = true;
 			Reproducidos.Add(new Reproduccion { clip = clip, volumen = mute ? 0 : volume });
 		}
 
