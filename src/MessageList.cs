@@ -28,7 +28,9 @@ public class MessageList : MonoBehaviour
 		GameObject mensaje = new GameObject("Mensaje");
 		mensaje.AddComponent<TimedFadeText>();
 		mensaje.guiText.text = texto;
-		mensaje.transform.position = new Vector3(0.5f, 0.7f - 0.05f * mensajes.Count, 0);
+		int sitio = 0;
+		while (mensajes.Exists(m => m.transform.position.y == 0.7f - 0.05f * sitio)) sitio++;
+		mensaje.transform.position = new Vector3(0.5f, 0.7f - 0.05f * sitio, 0);
 		mensajes.Add(mensaje);
 	}
 }

@@ -573,16 +573,18 @@ public class Escenario : PruebaJuego
 		});
 		Anfitrion.Fotogramas(1);
 		Assert.True(rayo.activeSelf);
-		tormenta.SonidoOn = false;
+		// While SonidoOn stays on, the lightning is shown and hidden in turn.
 		int destellos = 0;
 		bool antes = true;
-		for (int f = 0; f < 249; f++)
+		for (int f = 0; f < 248; f++)
 		{
 			Anfitrion.Fotogramas(1);
 			if (rayo.activeSelf && !antes) destellos++;
 			antes = rayo.activeSelf;
 		}
 		Assert.InRange(destellos, 40, 60);
+		tormenta.SonidoOn = false;
+		Anfitrion.Fotogramas(1);
 		Assert.False(rayo.activeSelf);
 		Cerca(100, engranaje.transform.eulerAngles.y, 0.1f);
 		Cerca(100, trozo.transform.eulerAngles.y, 0.1f);

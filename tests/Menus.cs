@@ -32,7 +32,7 @@ public class Menus : PruebaJuego
 	[Theory]
 	[InlineData(true)]
 	[InlineData(false)]
-	public void J1_LaBanderaGuardaElIdiomaYCadaPantallaMuestraElSuyo(bool espanol)
+	public void J1_la_bandera_guarda_el_idioma_y_cada_pantalla_muestra_el_suyo(bool espanol)
 	{
 		GameObject idiomas = null, perfil = null, bandera = null, esp = null, eng = null;
 		Anfitrion.Construir(() =>
@@ -85,7 +85,7 @@ public class Menus : PruebaJuego
 	// J2 profile
 
 	[Fact]
-	public void J2_PrimerInicioBorraElProgresoTomaElNombreYLuegoVaAlMapa()
+	public void J2_primer_inicio_borra_el_progreso_toma_el_nombre_y_luego_va_al_mapa()
 	{
 		PlayerPrefs.SetInt("Dormitorio_2", 1);
 		PlayerPrefs.SetInt("k-coins_totales", 900);
@@ -145,7 +145,7 @@ public class Menus : PruebaJuego
 	[InlineData("SPA", "  ", false)]
 	[InlineData("ENG", "Ana", true)]
 	[InlineData("SPA", "Ana", true)]
-	public void Verificador_SinNombreMuestraIdiomasYNoCargaNada_ConNombreVaAlMapa(string idioma, string nombre, bool alMapa)
+	public void Verificador_sin_nombre_muestra_idiomas_y_no_carga_nada_con_nombre_va_al_mapa(string idioma, string nombre, bool alMapa)
 	{
 		PlayerPrefs.SetInt(idioma, 1);
 		PlayerPrefs.SetString("PlayerName", nombre);
@@ -164,7 +164,7 @@ public class Menus : PruebaJuego
 	}
 
 	[Fact]
-	public void Crear_Perfil_EnEspanolMuestraSuAvisoYElNombreNoPasaDe20()
+	public void Crear_Perfil_en_espanol_muestra_su_aviso_y_el_nombre_no_pasa_de_20()
 	{
 		PlayerPrefs.SetInt("SPA", 1);
 		Anfitrion.Construir(() => Objeto("Perfil").AddComponent<Crear_Perfil>());
@@ -176,7 +176,7 @@ public class Menus : PruebaJuego
 	}
 
 	[Fact]
-	public void EscribeTuNombre_DibujaSuCampoYTomaLoTecleadoHasta25()
+	public void EscribeTuNombre_dibuja_su_campo_y_toma_lo_tecleado_hasta_25()
 	{
 		EscribeTuNombre e = null;
 		Anfitrion.Construir(() => e = Objeto("Nombre").AddComponent<EscribeTuNombre>());
@@ -217,7 +217,7 @@ public class Menus : PruebaJuego
 	[Theory]
 	[InlineData("SPA", "")]
 	[InlineData("ENG", "_UK")]
-	public void J3_ElModoElegidoSeGuardaSeResaltaYElPadSoloSaleConTactil(string idioma, string suf)
+	public void J3_el_modo_elegido_se_guarda_se_resalta_y_el_pad_solo_sale_con_tactil(string idioma, string suf)
 	{
 		PlayerPrefs.SetInt(idioma, 1);
 		PlayerPrefs.SetInt("DPAD", 1);
@@ -278,7 +278,7 @@ public class Menus : PruebaJuego
 	// J4 tilt sensitivity
 
 	[Fact]
-	public void J4_LosBotonesSubenYBajanLaSensibilidadYLaMuestranDe2a10()
+	public void J4_los_botones_suben_y_bajan_la_sensibilidad_y_la_muestran_de_2_a_10()
 	{
 		PlayerControl.tiltAngleX = 35f;
 		PlayerControl.tiltAngleY = 35f;
@@ -311,7 +311,7 @@ public class Menus : PruebaJuego
 	[InlineData("X-", 24f, 21.5f, 20f)]
 	[InlineData("Y+", 56f, 58.5f, 60f)]
 	[InlineData("Y-", 24f, 21.5f, 20f)]
-	public void Sensibilidad_SegundoToqueEn03sIgnorado_GuardaTras03s_TopeEn20y60(string boton, float inicio, float unPaso, float tope)
+	public void Sensibilidad_segundo_toque_en_03s_ignorado_guarda_tras_03s_tope_en_20_y_60(string boton, float inicio, float unPaso, float tope)
 	{
 		PlayerControl.tiltAngleX = inicio;
 		PlayerControl.tiltAngleY = inicio;
@@ -354,7 +354,7 @@ public class Menus : PruebaJuego
 	}
 
 	[Fact]
-	public void J5_ElAcelerometroInclinaElTableroYLasPiezasLoSiguen()
+	public void J5_el_acelerometro_inclina_el_tablero_y_las_piezas_lo_siguen()
 	{
 		PlayerPrefs.SetInt("TILT", 1);
 		PlayerPrefs.SetFloat("tiltAngleX", 35f);
@@ -384,6 +384,8 @@ public class Menus : PruebaJuego
 		Assert.Equal(q.x, copia.transform.rotation.x, 4);
 		Assert.Equal(q.z, copia.transform.rotation.z, 4);
 		Assert.Equal(4 * q.z, lanza.transform.rotation.z, 4);
+		// The rod's quaternion is normalised as it is set, so its angle is the one that z stands for.
+		Assert.Equal(2 * Math.Asin(4 * q.z) * 180 / Math.PI, lanza.transform.eulerAngles.z, 1);
 		Assert.Equal(3f, tablero.transform.position.x, 4);
 		Assert.Equal(-2f, tablero.transform.position.z, 4);
 		Assert.Equal(q.x, area.transform.rotation.x, 4);
@@ -400,7 +402,7 @@ public class Menus : PruebaJuego
 	[InlineData(1, 0, 0, -1f, 0f, -0.77f, 0f, 0f, 15f, 15.4f)]
 	[InlineData(0, 0, 1, 0.9f, -0.9f, 0f, 0f, 0f, -15f, -15f)]
 	[InlineData(0, 1, 0, 0f, 0f, 0f, -1f, 1f, 15f, 15f)]
-	public void PlayerControl_DpadGanaATiltQueGanaATiltH_YTopeA15(int tilt, int dpad, int tiltH,
+	public void PlayerControl_DPAD_gana_a_TILT_que_gana_a_TILTH_y_tope_a_15(int tilt, int dpad, int tiltH,
 		float ax, float ay, float az, float jx, float jy, float esperaX, float esperaY)
 	{
 		PlayerPrefs.SetInt("TILT", tilt);
@@ -421,7 +423,7 @@ public class Menus : PruebaJuego
 	// J6 tilt buttons and the marble
 
 	[Fact]
-	public void J6_LosBotonesPulsadosInclinanYEmpujanLaCanicaQueEsSeguida()
+	public void J6_los_botones_pulsados_inclinan_y_empujan_la_canica_que_es_seguida()
 	{
 		PlayerControl.tiltAroundX = PlayerControl.tiltAroundY = 0;
 		BolaJuego.tilt = Vector3.zero;
@@ -458,7 +460,7 @@ public class Menus : PruebaJuego
 	[InlineData("Abajo", -1f)]
 	[InlineData("Izq", 1f)]
 	[InlineData("Drcha", -1f)]
-	public void BotonDeInclinacion_SubePocoAPocoHasta20_YAlSoltarVuelveSuave(string boton, float signo)
+	public void Boton_de_inclinacion_sube_poco_a_poco_hasta_20_y_al_soltar_vuelve_suave(string boton, float signo)
 	{
 		PlayerControl.tiltAroundX = PlayerControl.tiltAroundY = 0;
 		Action<bool> pulsar = null;
@@ -486,7 +488,7 @@ public class Menus : PruebaJuego
 	// J7 graphics quality
 
 	[Fact]
-	public void J7_ElNivelElegidoSeAplicaSeGuardaSeResaltaYSeVuelveAAplicar()
+	public void J7_el_nivel_elegido_se_aplica_se_guarda_se_resalta_y_se_vuelve_a_aplicar()
 	{
 		Dictionary<string, GameObject> o = null;
 		GameObject boton = null;
@@ -542,7 +544,7 @@ public class Menus : PruebaJuego
 	[InlineData(0, QualityLevel.Fastest)]
 	[InlineData(5, QualityLevel.Fantastic)]
 	[InlineData(-1, QualityLevel.Simple)]
-	public void Chk_NV_Grafico_FueraDe0a5QuedaEnSimple(int guardado, QualityLevel esperado)
+	public void Chk_NV_Grafico_fuera_de_0_a_5_queda_en_Simple(int guardado, QualityLevel esperado)
 	{
 		PlayerPrefs.SetInt("NVGRAF", guardado);
 		Anfitrion.Construir(() => Objeto("Calidad").AddComponent<Chk_NV_Grafico>());
@@ -553,7 +555,7 @@ public class Menus : PruebaJuego
 	// J8 volume
 
 	[Fact]
-	public void J8_LosDeslizadoresEstanEnElVolumenGuardadoYLosSonidosSuenanConEl()
+	public void J8_los_deslizadores_estan_en_el_volumen_guardado_y_los_sonidos_suenan_con_el()
 	{
 		PlayerPrefs.SetFloat("AUDIOVOLUMEN", 0.25f);
 		PlayerPrefs.SetFloat("FXVOLUMEN", 0.5f);

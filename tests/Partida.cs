@@ -19,7 +19,13 @@ public class Partida : PruebaJuego
 
 	static GUIText Texto() { return Con<GUIText>("Texto"); }
 
-	static GameObject Sonido() { return Anfitrion.Prefab(null, Objeto("Sonido")); }
+	/// <summary>A sound prefab: its clip plays on awake, at the FX volume that Reproduce_sonido_colision gives it.</summary>
+	static GameObject Sonido()
+	{
+		Reproduce_sonido_colision s = Con<Reproduce_sonido_colision>("Sonido");
+		s.audio.clip = new AudioClip();
+		return Anfitrion.Prefab(null, s.gameObject);
+	}
 
 	/// <summary>The text of the oldest message on screen not read yet, or null.</summary>
 	static string Mensaje()
@@ -58,7 +64,7 @@ public class Partida : PruebaJuego
 	// J9 difficulty, lives, countdown
 
 	[Fact]
-	public void Dificultad_seEligeYSeMuestra_yLaCuentaAtrasCongelaUnaVez()
+	public void Dificultad_se_elige_y_se_muestra_y_la_cuenta_atras_congela_una_vez()
 	{
 		PlayerPrefs.SetInt("SPA", 1);
 		PlayerPrefs.SetInt("Dificultad", 2);
@@ -97,7 +103,7 @@ public class Partida : PruebaJuego
 	[InlineData(0, 7, 7, "8 Kanikas", 0, true)]
 	[InlineData(5, 7, 7, "8 Kanikas", -1, true)] // out of range: nothing changes
 	[InlineData(5, -2, -2, "", -1, false)] // a count below 0 leaves the text
-	public void Dificultad_fijaLasVidas_yFueraDeRangoLasDeja(int dificultad, int antes, int despues, string texto, int encendida, bool especial)
+	public void Dificultad_fija_las_vidas_y_fuera_de_rango_las_deja(int dificultad, int antes, int despues, string texto, int encendida, bool especial)
 	{
 		PlayerPrefs.SetInt("ENG", 1);
 		PlayerPrefs.SetInt("Dificultad", dificultad);
@@ -125,7 +131,7 @@ public class Partida : PruebaJuego
 	// J10 buying zones
 
 	[Fact]
-	public void Zona_seCompraPor10000EnOrdenYSeMuestraDesbloqueada()
+	public void Zona_se_compra_por_10000_en_orden_y_se_muestra_desbloqueada()
 	{
 		PlayerPrefs.SetInt("k-coins_totales", 10000);
 		GameObject cocina = null, salon = null, boton = null, trucos = null;
@@ -171,7 +177,7 @@ public class Partida : PruebaJuego
 	[InlineData("cocina", 0, 9999, false, true)] // too few coins
 	[InlineData("cocina", 1, 20000, false, false)] // already owned
 	[InlineData("", 0, 20000, false, false)] // choice cleared
-	public void Zona_fueraDeOrdenSinMonedasYaCompradaOSinElegir_noCobra(string zona, int cocina, int monedas, bool debes, bool activa)
+	public void Zona_fuera_de_orden_sin_monedas_ya_comprada_o_sin_elegir_no_cobra(string zona, int cocina, int monedas, bool debes, bool activa)
 	{
 		PlayerPrefs.SetInt("Zona_Cocina", cocina);
 		PlayerPrefs.SetInt("k-coins_totales", monedas);
@@ -202,7 +208,7 @@ public class Partida : PruebaJuego
 	// J11 stages
 
 	[Fact]
-	public void Fases_lasDesbloqueadasMuestranSuCuboQueCargaSuNivel()
+	public void Fases_las_desbloqueadas_muestran_su_cubo_que_carga_su_nivel()
 	{
 		foreach (string k in new[] { "Salon_2", "Garage_9", "Calle_5", "Cocina_3" }) PlayerPrefs.SetInt(k, 1);
 		Time.timeScale = 0f; // left paused by the stage the player quit
@@ -242,7 +248,7 @@ public class Partida : PruebaJuego
 	// J12 marbles and bags
 
 	[Fact]
-	public void Kanikas_desbloqueadaYElegidaSeMuestran_yLaBolsaCogidaSeVeEnElHud()
+	public void Kanikas_desbloqueada_y_elegida_se_muestran_y_la_bolsa_cogida_se_ve_en_el_hud()
 	{
 		PlayerPrefs.SetInt("Kanika_Perezosa", 1);
 		PlayerPrefs.SetString("Kanika_Seleccionada", "Kanika_Perezosa");
@@ -278,7 +284,7 @@ public class Partida : PruebaJuego
 	}
 
 	[Fact]
-	public void Bolsa_cuentaUnaVezPorHabitacionYArea_ySoloYaCogida()
+	public void Bolsa_cuenta_una_vez_por_habitacion_y_area_y_solo_ya_cogida()
 	{
 		GameObject bolsa = null, bola = null;
 		GameObject[] fin = null; // end menus of four stages, shown in turn
@@ -314,7 +320,7 @@ public class Partida : PruebaJuego
 	[Theory]
 	[InlineData("Kanika_Examen_Fallido", 0.003f)]
 	[InlineData("Kanika_Rauda", 1f)]
-	public void ExamenFallido_laCanicaDePapelSoloEsLigeraSiEsLaElegida(string elegida, float masa)
+	public void ExamenFallido_la_canica_de_papel_solo_es_ligera_si_es_la_elegida(string elegida, float masa)
 	{
 		PlayerPrefs.SetString("Kanika_Seleccionada", elegida);
 		GameObject bola = null;
@@ -334,7 +340,7 @@ public class Partida : PruebaJuego
 	// J13 pickups, score, messages
 
 	[Fact]
-	public void Recogibles_seCuentanSeAnuncianYSeVan()
+	public void Recogibles_se_cuentan_se_anuncian_y_se_van()
 	{
 		PlayerPrefs.SetInt("SPA", 1);
 		Puntuaciones.PuntosTotales = 0;
@@ -390,7 +396,7 @@ public class Partida : PruebaJuego
 	[InlineData("LingoteOro", 100, "100 Puntos")]
 	[InlineData("LingotePlata", 50, "50 Puntos")]
 	[InlineData("LlaveDorada", 1, "Puertas Doradas Abiertas")]
-	public void Recogible_dosToquesCuentanUnaVez_yOtraCosaNoLoCoge(string tipo, int cuenta, string mensaje)
+	public void Recogible_dos_toques_cuentan_una_vez_y_otra_cosa_no_lo_coge(string tipo, int cuenta, string mensaje)
 	{
 		PlayerPrefs.SetInt("SPA", 1);
 		Puntuaciones.PuntosTotales = Puntuaciones.kcoins = 0;
@@ -427,33 +433,39 @@ public class Partida : PruebaJuego
 	}
 
 	[Fact]
-	public void Mensaje_seVeComoTexto_seDesvaneceYSeVa()
+	public void Mensaje_se_ve_como_texto_se_desvanece_y_se_va()
 	{
 		MessageList.Instance().AddMessage("Hola");
+		Anfitrion.Segundos(1f);
 		MessageList.Instance().AddMessage("Adios");
 		GameObject a = GameObject.Find("Mensaje");
 		a.name = "A";
 		GameObject b = GameObject.Find("Mensaje");
+		b.name = "B";
 		Assert.Equal(new[] { "Hola", "Adios" }, new[] { a.guiText.text, b.guiText.text });
 		Assert.Equal(0.7f, a.transform.position.y, 4);
 		Assert.Equal(0.65f, b.transform.position.y, 4);
-		Anfitrion.Segundos(2.9f);
+		Anfitrion.Segundos(1.9f);
 		Assert.Equal(1f, a.guiText.material.color.a);
 		Anfitrion.Segundos(1.1f);
 		Assert.InRange(a.guiText.material.color.a, 0.1f, 0.9f);
 		Anfitrion.Segundos(1.2f);
-		Assert.True(a == null && b == null);
+		Assert.True(a == null && b != null);
 
+		// The next one takes the place the faded one left, not the one still shown.
 		MessageList.Instance().AddMessage("Otra");
 		Assert.Equal(0.7f, GameObject.Find("Mensaje").transform.position.y, 4);
+		Anfitrion.Segundos(1f);
+		Assert.True(b == null);
 	}
 
 	// J14 checkpoint
 
 	[Fact]
-	public void CheckPoint_soloLaPrimeraPasadaGuardaElSitioLoAnunciaYSuena()
+	public void CheckPoint_solo_la_primera_pasada_guarda_el_sitio_lo_anuncia_y_suena()
 	{
 		CheckPoint.Activado = CheckPoint.OnCHKpoint = VidaExtra.OnVidaExtra = false;
+		PlayerPrefs.SetFloat("FXVOLUMEN", 0.5f);
 		CheckPoint chk = null;
 		GameObject bola = null;
 		GUIText titulo = null;
@@ -472,7 +484,8 @@ public class Partida : PruebaJuego
 		Assert.Equal(new Vector3(3, 1, 2), CheckPoint.checkpointPosition);
 		Assert.True(CheckPoint.Activado);
 		Assert.Equal("CheckPoint", titulo.text);
-		Assert.Equal(1, chk.transform.childCount); // the sound
+		Assert.Equal(1, chk.transform.childCount);
+		Assert.Equal(0.5f, Assert.Single(GameObject.Find("Sonido(Clone)").audio.Reproducidos).volumen);
 
 		bola.transform.position = new Vector3(9, 0, 9);
 		chk.SendMessage("OnTriggerEnter", bola.collider);
@@ -487,7 +500,7 @@ public class Partida : PruebaJuego
 	// J15 pause menu
 
 	[Fact]
-	public void Pausa_opcionesYVuelta_yReiniciarPideConfirmacion()
+	public void Pausa_opciones_y_vuelta_y_reiniciar_pide_confirmacion()
 	{
 		GameObject[] p = null; // Continuar, menu_pausa, Opciones, Reiniciar, salir, tienda, Menu_Opciones, Reiniciar_Seguro, titulo
 		GameObject volver = null, no = null;
@@ -524,7 +537,7 @@ public class Partida : PruebaJuego
 	[Theory]
 	[InlineData(false, "Cocina_1", 1)]
 	[InlineData(true, "Main_Menu", 4)]
-	public void Reinicio_limpiaLasEstaticasYCargaSuNivel(bool alMenu, string nivel, int vidas)
+	public void Reinicio_limpia_las_estaticas_y_carga_su_nivel(bool alMenu, string nivel, int vidas)
 	{
 		CheckPoint.Activado = LlaveBronceada.OnLlaveBronceada = LlavePlateada.OnLlavePlateada = LlaveDorada.OnLlaveDorada = true;
 		Puntuaciones.PuntosTotales = 500;
@@ -552,7 +565,7 @@ public class Partida : PruebaJuego
 	}
 
 	[Fact]
-	public void Menus_seCambianPorOtros_yUnScriptSeApagaYSeEnciende()
+	public void Menus_se_cambian_por_otros_y_un_script_se_apaga_y_se_enciende()
 	{
 		GameObject[] m = null;
 		Enciende_Apaga_Scripts apagar = null, encender = null;
@@ -595,7 +608,7 @@ public class Partida : PruebaJuego
 	// J16 end of stage
 
 	[Fact]
-	public void FinDeFase_muestraElMenuFinalYCongelaElJuegoYElReloj()
+	public void Fin_de_fase_muestra_el_menu_final_y_congela_el_juego_y_el_reloj()
 	{
 		Fin_Fase.FIN = true; // left by the stage before
 		GameObject[] o = null;
@@ -633,7 +646,7 @@ public class Partida : PruebaJuego
 	[Theory]
 	[InlineData(true)]
 	[InlineData(false)]
-	public void EsperaConElJuegoCongelado_noSigueHastaQueVuelveElTiempo(bool porFinDeFase)
+	public void Espera_con_el_juego_congelado_no_sigue_hasta_que_vuelve_el_tiempo(bool porFinDeFase)
 	{
 		PlayerPrefs.SetInt("ENG", 1);
 		PlayerControl.tiltAngleX = 40f;
@@ -677,7 +690,7 @@ public class Partida : PruebaJuego
 	// J17 loading and slideshows
 
 	[Fact]
-	public void Carga_vozDeInicioPresentacionYPantallasDeCarga_llevanAlNivel()
+	public void Carga_voz_de_inicio_presentacion_y_pantallas_de_carga_llevan_al_nivel()
 	{
 		QualitySettings.currentLevel = QualityLevel.Fastest;
 		Screen.SetResolution(1024, 600, true);
@@ -732,7 +745,7 @@ public class Partida : PruebaJuego
 	}
 
 	[Fact]
-	public void Presentacion_conLaUltimaFaseDesbloqueadaVaAlOutro_queAcabaEnSuNivel()
+	public void Presentacion_con_la_ultima_fase_desbloqueada_va_al_outro_que_acaba_en_su_nivel()
 	{
 		PlayerPrefs.SetInt("Calle_9", 1);
 		GameObject outro = null;

@@ -159,7 +159,7 @@ namespace UnityEngine
 			return new Quaternion((f.x + r.z) / s2, (f.y + u.z) / s2, 0.25f * s2, (r.y - u.x) / s2);
 		}
 
-		static Quaternion Normalize(Quaternion q)
+		internal static Quaternion Normalize(Quaternion q)
 		{
 			float n = (float)Math.Sqrt(q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w);
 			return n > 0 ? new Quaternion(q.x / n, q.y / n, q.z / n, q.w / n) : identity;

@@ -13,6 +13,7 @@ namespace UnityEngine
 	{
 		static readonly List<GameObject> objetos = new List<GameObject>();
 		static readonly List<Proceso> rutinas = new List<Proceso>();
+		static long esperas;
 		static readonly List<KeyValuePair<Object, float>> destrucciones = new List<KeyValuePair<Object, float>>();
 		static readonly Dictionary<string, MethodInfo> metodos = new Dictionary<string, MethodInfo>();
 		internal static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
@@ -116,16 +117,20 @@ namespace UnityEngine
 
 		/// <summary>
 		/// Awake, and Main with it, for every behaviour of an object that has just become active
-		/// in the hierarchy, children included.
+		/// in the hierarchy, children included; an enabled audio source with a clip plays on awake.
 		/// </summary>
 		internal static void Despertar(GameObject go)
 		{
 			if (cargando > 0 || !go.activeInHierarchy) return;
 			foreach (Component c in go.componentes.ToArray())
 			{
-				MonoBehaviour mb = c as MonoBehaviour;
-				if (mb == null || mb.despierto || mb.destruido) continue;
-				mb.despierto = true;
+				Behaviour b = c as Behaviour;
+				if (b == null || b.despierto || b.destruido) continue;
+				b.despierto = true;
+				AudioSource fuente = b as AudioSource;
+				if (fuente != null && fuente.playOnAwake && fuente.enabled && fuente.clip != null) fuente.Play();
+				MonoBehaviour mb = b as MonoBehaviour;
+				if (mb == null) continue;
 				Invocar(mb, "Awake", null, false);
 				Invocar(mb, "Main", null, false);
 			}
@@ -194,6 +199,7 @@ namespace UnityEngine
 			internal MonoBehaviour dueno;
 			internal IEnumerator pasos;
 			internal float despertarEn;
+			internal long orden;
 			internal int fotograma;
 			internal Proceso esperando;
 			internal bool terminada;
@@ -222,15 +228,22 @@ namespace UnityEngine
 			object actual = r.pasos.Current;
 			WaitForSeconds espera = actual as WaitForSeconds;
 			r.despertarEn = espera != null ? Time.time + espera.segundos : Time.time;
+			r.orden = esperas++;
 			Coroutine otra = actual as Coroutine;
 			if (otra != null) r.esperando = (Proceso)otra.rutina;
 			IEnumerator anidada = actual as IEnumerator;
 			if (anidada != null) r.esperando = (Proceso)Rutina(r.dueno, anidada).rutina;
 		}
 
+		/// <summary>
+		/// Resumes the coroutines whose wait has ended in the order their waits end, and those
+		/// ending together in the order they began waiting, as Unity does.
+		/// </summary>
 		static void AvanzarRutinas()
 		{
-			foreach (Proceso r in rutinas.ToArray())
+			Proceso[] listas = rutinas.ToArray();
+			Array.Sort(listas, (a, b) => a.despertarEn != b.despertarEn ? a.despertarEn.CompareTo(b.despertarEn) : a.orden.CompareTo(b.orden));
+			foreach (Proceso r in listas)
 			{
 				if (r.terminada || r.dueno.destruido) { r.terminada = true; continue; }
 				if (r.fotograma >= fotograma || Time.time < r.despertarEn) continue;
@@ -240,7 +253,7 @@ namespace UnityEngine
 			rutinas.RemoveAll(r => r.terminada);
 		}
 
-		internal static void PararRutinas(GameObject go)
+		internal static void PararRutinas()
 		{
 			foreach (Proceso r in rutinas)
 				if (!r.dueno.gameObject.activeInHierarchy) r.terminada = true;
@@ -276,8 +289,10 @@ namespace UnityEngine
 				if (c is Transform || c.destruido) continue;
 				Component nuevo = (Component)c.Copia();
 				nuevo.gameObject = copia;
+				Behaviour b = nuevo as Behaviour;
+				if (b != null) b.despierto = false;
 				MonoBehaviour mb = nuevo as MonoBehaviour;
-				if (mb != null) { mb.despierto = false; mb.iniciado = false; }
+				if (mb != null) mb.iniciado = false;
 				nuevo.AlClonar();
 				copia.componentes.Add(nuevo);
 				mapa[c] = nuevo;
@@ -443,7 +458,7 @@ namespace UnityEngine
 		{
 			objeto.esAsset = true;
 			Motor.SacarDeEscena(objeto);
-			Motor.PararRutinas(objeto);
+			Motor.PararRutinas();
 			if (ruta != null) Motor.prefabs[ruta] = objeto;
 			return objeto;
 		}

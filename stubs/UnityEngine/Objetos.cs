@@ -113,7 +113,7 @@ namespace UnityEngine
 			bool antes = activeInHierarchy;
 			activo = value;
 			if (!antes && activeInHierarchy) Motor.Despertar(this);
-			if (antes && !activeInHierarchy) Motor.PararRutinas(this);
+			if (antes && !activeInHierarchy) Motor.PararRutinas();
 		}
 
 		public Component GetComponent(Type type)
@@ -217,13 +217,13 @@ namespace UnityEngine
 	public class Behaviour : Component
 	{
 		internal bool habilitado = true;
+		internal bool despierto;
 
 		public bool enabled { get { return habilitado; } set { habilitado = value; } }
 	}
 
 	public class MonoBehaviour : Behaviour
 	{
-		internal bool despierto;
 		internal bool iniciado;
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Motor.Rutina(this, routine); }
@@ -242,7 +242,7 @@ namespace UnityEngine
 		internal Transform() { }
 
 		public Vector3 localPosition { get { return posicionLocal; } set { posicionLocal = value; } }
-		public Quaternion localRotation { get { return rotacionLocal; } set { rotacionLocal = value; } }
+		public Quaternion localRotation { get { return rotacionLocal; } set { rotacionLocal = Quaternion.Normalize(value); } }
 		public Vector3 localScale { get { return escala; } set { escala = value; } }
 
 		public Vector3 lossyScale { get { return padre == null ? escala : Vector3.Scale(padre.lossyScale, escala); } }
@@ -256,7 +256,11 @@ namespace UnityEngine
 		public Quaternion rotation
 		{
 			get { return padre == null ? rotacionLocal : padre.rotation * rotacionLocal; }
-			set { rotacionLocal = padre == null ? value : Quaternion.Inverse(padre.rotation) * value; }
+			set
+			{
+				value = Quaternion.Normalize(value);
+				rotacionLocal = padre == null ? value : Quaternion.Inverse(padre.rotation) * value;
+			}
 		}
 
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }

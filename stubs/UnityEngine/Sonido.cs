@@ -29,7 +29,13 @@ namespace UnityEngine
 	public struct Reproduccion
 	{
 		public AudioClip clip;
-		public float volumen;
+		internal AudioSource fuente;
+		internal float escala;
+
+		/// <summary>
+		/// How loud it sounds: the source's volume and mute act on what it plays, as in Unity.
+		/// </summary>
+		public float volumen { get { return fuente.mute ? 0 : fuente.volume * escala; } }
 	}
 
 	public class AudioSource : Behaviour
@@ -38,20 +44,21 @@ namespace UnityEngine
 		public AudioClip clip;
 		public bool loop;
 		public bool mute;
+		public bool playOnAwake = true;
 
 		/// <summary>
-		/// Every sound played, with the volume it was played at.
+		/// Every sound played, with how loud it sounds.
 		/// </summary>
 		public List<Reproduccion> Reproducidos = new List<Reproduccion>();
 
 		public void Play()
 		{
-			Reproducidos.Add(new Reproduccion { clip = clip, volumen = mute ? 0 : volume });
+			Reproducidos.Add(new Reproduccion { clip = clip, fuente = this, escala = 1 });
 		}
 
 		public void PlayOneShot(AudioClip clip, float volumeScale)
 		{
-			Reproducidos.Add(new Reproduccion { clip = clip, volumen = mute ? 0 : volume * volumeScale });
+			Reproducidos.Add(new Reproduccion { clip = clip, fuente = this, escala = volumeScale });
 		}
 
 		internal override void AlClonar() { Reproducidos = new List<Reproduccion>(); }
