@@ -24,9 +24,7 @@ public class Reproduce_sonido_colision : MonoBehaviour
 	{
 		bool ne = collision.relativeVelocity.magnitude <= MagnitudColision;
 		if(!(ne)){
-			// The same volume is also passed as the one-shot scale, so the sound is played at
-			// volume squared, 0.5 giving 0.25.
-			audio.PlayOneShot (Sonido, Pprefs);	// Reproduce el sonido con una tasa (0.0 a 1.0)
+			audio.PlayOneShot (Sonido);	// Reproduce el sonido al volumen de la fuente (0.0 a 1.0)
 		}
 	}
 }

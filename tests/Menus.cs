@@ -578,13 +578,13 @@ public class Menus : PruebaJuego
 		Assert.Equal(-2.800478f, tirador.transform.position.y, 4);
 		Assert.Equal(0.25f, fondo.volume);
 
-		// A soft knock (speed 2 or less) is silent; a harder one plays at the volume squared.
+		// A soft knock (speed 2 or less) is silent; a harder one plays at the effects volume.
 		bola.SendMessage("OnCollisionEnter", new Collision { relativeVelocity = new Vector3(0, 0, 2) });
 		Assert.Empty(bola.audio.Reproducidos);
 		bola.SendMessage("OnCollisionEnter", new Collision { relativeVelocity = new Vector3(0, 3, 0) });
 		Reproduccion r = Assert.Single(bola.audio.Reproducidos);
 		Assert.Same(clac, r.clip);
-		Assert.Equal(0.25f, r.volumen, 4);
+		Assert.Equal(0.5f, r.volumen, 4);
 		Assert.Empty(Anfitrion.Errores);
 	}
 }

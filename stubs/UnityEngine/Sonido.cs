@@ -56,7 +56,7 @@ namespace UnityEngine
 			Reproducidos.Add(new Reproduccion { clip = clip, fuente = this, escala = 1 });
 		}
 
-		public void PlayOneShot(AudioClip clip, float volumeScale)
+		public void PlayOneShot(AudioClip clip, float volumeScale = 1f)
 		{
 			Reproducidos.Add(new Reproduccion { clip = clip, fuente = this, escala = volumeScale });
 		}
