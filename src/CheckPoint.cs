@@ -44,9 +44,9 @@ public class CheckPoint : MonoBehaviour
 						// doonce makes each checkpoint fire only once per scene load.
 						if (doonce == false) {
 				doonce = true;
-					// Stores the position of the found Bolajuego, which stays null until the first
+					// Stores the position of the marble that entered, so it works before the first
 					// search has finished.
-					checkpointPosition = this.Bolajuego.transform.position;
+					checkpointPosition = other.transform.position;
 
 					
 								Debug.Log ("CheckPoint Adquirido¡¡¡");
@@ -55,12 +55,10 @@ public class CheckPoint : MonoBehaviour
 							
 								//SONIDO DE CHECKPOINT
 								GameObject sound = (GameObject)Instantiate (SonidoCHK, this.transform.position, this.transform.rotation);
-								// The sound is destroyed only when attached; otherwise it stays in
-								// the scene.
-								if (attachToMe) {
+								// The sound goes after a second, attached or not.
+								if (attachToMe)
 										sound.transform.parent = this.transform;
-										Destroy (sound, 1f);
-								}
+								Destroy (sound, 1f);
 						}
 				}
 		}

@@ -19,13 +19,13 @@ public class Enciende_Apaga_Scripts : MonoBehaviour
 		
 		if (Encender == bool_yes2)
 		{
-			ObjetoDelScript.GetComponent(NombreScript).active = true;
+			((Behaviour)ObjetoDelScript.GetComponent(NombreScript)).enabled = true;
 		}
 
 		// Checked after Encender, so when both flags are set the component ends up switched off.
 		if (Apagar == bool_yes2)
 		{
-			ObjetoDelScript.GetComponent(NombreScript).active = false;
+			((Behaviour)ObjetoDelScript.GetComponent(NombreScript)).enabled = false;
 		}
 
 	}

@@ -131,6 +131,10 @@ public class JumperTostadora : MonoBehaviour
 
 	public virtual IEnumerator OnTriggerExit(Collider theCollision)
 	{
+		if (((Component)theCollision).gameObject.tag != "Bolajuego")
+		{
+			yield break;
+		}
 		Dentro = false;
 		// The restore waits DevolverValoresEn, 2 s by default, after leaving.
 		yield return new WaitForSeconds(DevolverValoresEn);

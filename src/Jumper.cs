@@ -141,11 +141,15 @@ public class Jumper : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Restores the saved values DevolverValoresEn seconds after leaving. The paper values are
+	/// Restores the saved values DevolverValoresEn seconds after the ball leaves. The paper values are
 	/// restored only under that selection.
 	/// </summary>
 	public virtual IEnumerator OnTriggerExit(Collider theCollision)
 	{
+		if (((Component)theCollision).gameObject.tag != "Bolajuego")
+		{
+			yield break;
+		}
 		// Clearing p1 lets the sound play again on the next entry.
 		p1 = false;
 		yield return new WaitForSeconds(DevolverValoresEn);

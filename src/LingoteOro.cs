@@ -41,19 +41,17 @@ UnaSolaVez = true;
 				    
 				 UnaSolaVez = true;
         GameObject GlingoteoroB =  (GameObject)Instantiate(SonidoLingoteoro, transform.position, transform.rotation);
-        if (attachToMe) {
+        if (attachToMe)
           GlingoteoroB.transform.parent = transform;
-          Destroy(GlingoteoroB,Destruyeme);
+        Destroy(GlingoteoroB,Destruyeme);
 		
 		  GameObject GlingoteoroC =  (GameObject)Instantiate(EfectoLingoteoro, transform.position, transform.rotation);
-        if (attachToMe) {
+        if (attachToMe)
           GlingoteoroC.transform.parent = transform;
-          Destroy(GlingoteoroC,Destruyeme);
+        Destroy(GlingoteoroC,Destruyeme);
 OnLingoteoro = true;
 				yield return new WaitForSeconds(Destruyeme);
         Destroy(Lingoteoro);
-        }
-       }
 	}
       
        

@@ -43,20 +43,18 @@ UnaSolaVez = true;
 				    Puntuaciones.PuntosTotales += Puntos;
 				 
         GameObject GlingoteplataB =  (GameObject)Instantiate(SonidoLingoteplata, transform.position, transform.rotation);
-        if (attachToMe) {
+        if (attachToMe)
           GlingoteplataB.transform.parent = transform;
-          Destroy(GlingoteplataB,DestruyemeEn);
+        Destroy(GlingoteplataB,DestruyemeEn);
 		
 		  GameObject GlingoteplataC =  (GameObject)Instantiate(EfectoLingoteplata, transform.position, transform.rotation);
-        if (attachToMe) {
+        if (attachToMe)
           GlingoteplataC.transform.parent = transform;
-          Destroy(GlingoteplataC,DestruyemeEn);
+        Destroy(GlingoteplataC,DestruyemeEn);
 // Static, shared by all silver bars, and never reset here.
 OnLingoteplata=true;
 				yield return new WaitForSeconds(DestruyemeEn);
         Destroy(Lingoteplata);
-        }
-       }
 	}
       
        

@@ -46,20 +46,18 @@ public class LlaveBronceada : MonoBehaviour {
  
         GameObject GLlaveBronceadaO =  (GameObject)Instantiate(SonidoLlaveBronceada, transform.position, transform.rotation);
         // Parenting keeps the sound at the key, which removes it after DestruyemeEn seconds.
-        if (attachToMe) {
+        if (attachToMe)
           GLlaveBronceadaO.transform.parent = transform;
-          Destroy(GLlaveBronceadaO,DestruyemeEn);
+        Destroy(GLlaveBronceadaO,DestruyemeEn);
 		
 		  GameObject GLlaveBronceadaE =  (GameObject)Instantiate(EfectoLlaveBronceada, transform.position, transform.rotation);
-        if (attachToMe) {
+        if (attachToMe)
           GLlaveBronceadaE.transform.parent = transform;
-          Destroy(GLlaveBronceadaE,DestruyemeEn);
+        Destroy(GLlaveBronceadaE,DestruyemeEn);
 // Static, so it stays true for every instance once any bronze key is taken.
 OnLlaveBronceada = true;
 				yield return new WaitForSeconds(DestruyemeEn);
        		 Destroy(LlaveBronceada1);
-        }
-       }
 	}
       
       } 

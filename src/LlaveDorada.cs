@@ -44,21 +44,19 @@ public class LlaveDorada : MonoBehaviour {
 				    			  
  
         GameObject GLlaveDoradaO =  (GameObject)Instantiate(SonidoLlaveDorada, transform.position, transform.rotation);
-        if (attachToMe) {
+        if (attachToMe)
           GLlaveDoradaO.transform.parent = transform;
-          Destroy(GLlaveDoradaO,DestruyemeEn);
+        Destroy(GLlaveDoradaO,DestruyemeEn);
 		
 		  GameObject GLlaveDoradaE =  (GameObject)Instantiate(EfectoLlaveDorada, transform.position, transform.rotation);
-        if (attachToMe) {
+        if (attachToMe)
           GLlaveDoradaE.transform.parent = transform;
-          Destroy(GLlaveDoradaE,DestruyemeEn);
+        Destroy(GLlaveDoradaE,DestruyemeEn);
 // Set before the wait, so readers see it as soon as the key is touched, not when it vanishes.
 OnLlaveDorada = true;
 				// The wait matches the children's lifetime, so sound and effect finish first.
 				yield return new WaitForSeconds(DestruyemeEn);
        		 Destroy(LlaveDorada1);
-        }
-       }
 	}
 
       

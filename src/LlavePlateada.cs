@@ -42,20 +42,18 @@ public class LlavePlateada : MonoBehaviour {
 				  
  
         GameObject GLlavePlateadaO =  (GameObject)Instantiate(SonidoLlavePlateada, transform.position, transform.rotation);
-        if (attachToMe) {
+        if (attachToMe)
           GLlavePlateadaO.transform.parent = transform;
-          Destroy(GLlavePlateadaO,DestruyemeEn);
+        Destroy(GLlavePlateadaO,DestruyemeEn);
 		
 		  GameObject GLlavePlateadaE =  (GameObject)Instantiate(EfectoLlavePlateada, transform.position, transform.rotation);
-        if (attachToMe) {
+        if (attachToMe)
           GLlavePlateadaE.transform.parent = transform;
-          Destroy(GLlavePlateadaE,DestruyemeEn);
+        Destroy(GLlavePlateadaE,DestruyemeEn);
 // Static flag, kept across scene loads and never cleared here.
 OnLlavePlateada = true;
 				yield return new WaitForSeconds(DestruyemeEn);
        		 Destroy(LlavePlateada1);
-        }
-       }
 	}
 
       

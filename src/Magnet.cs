@@ -21,9 +21,9 @@ public class Magnet : MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 		Collider[] encontrados = null;
-		coli = encontrados;
 		//Creamos una esfera recibiendo los campos de magnetismo en FieldPosition, extendiendose segun FieldRadious
 		encontrados = Physics.OverlapSphere((base.transform.position + FieldPosition), FieldRadius, MagnetLayer);
+		coli = encontrados;
 		Rigidbody ria;
 		foreach (Collider ua in encontrados)
 		{
@@ -46,7 +46,7 @@ public class Magnet : MonoBehaviour
 		//Color a usar
 		Gizmos.color = Color.red;			
 		//Comienza el dibujo de la esfera, FieldRadius es el radio
-		Gizmos.DrawWireSphere(transform.position, FieldRadius);
+		Gizmos.DrawWireSphere(transform.position + FieldPosition, FieldRadius);
 	}
 	
 	public virtual void Main()

@@ -46,11 +46,12 @@ public class Magnetica : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Runs every physics step while something stays in the trigger. bolajuego has to be set by
-	/// esperaunpoco first.
+	/// Runs every physics step while something stays in the trigger. Nothing is pulled until
+	/// esperaunpoco has found the ball.
 	/// </summary>
 	public virtual void OnTriggerStay()
 	{
+		if (bolajuego == null) return;
 		//Magnetiza a la bola, asi directamente, le aplica una fuerza
 		//No compruebo si la bola pulsa los botones, ya que si los pulsas pasan 5 segundos de partida y tu colocas la bola con una palanca, la bola se queda ahi encancerbada xD
 		offset = (transform.position - bolajuego.transform.position);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using UnityEngine;
 
 [Serializable]
@@ -7,13 +8,15 @@ public class Micro_JS : MonoBehaviour
 	public float sensitivity = 100f;
 	public float loudness = 0f;	
 	public static float soplido;
-	public virtual void Start()
+	public virtual IEnumerator Start()
 	{
 		// Records a looping 10-second buffer at 44100 Hz into this object's AudioSource clip.
 		audio.clip = Microphone.Start("Built-in Microphone", true, 10, 44100);
 		audio.loop = true;
 		audio.mute = true;
-		while (Microphone.GetPosition("Built-in Microphone") <= 0) audio.Play();
+		// Waits a frame at a time until the recording starts, then plays the muted clip.
+		while (Microphone.GetPosition("Built-in Microphone") <= 0) yield return null;
+		audio.Play();
 	}
 	public virtual void Update()
 	{

@@ -41,21 +41,17 @@ public class Mina_agua : MonoBehaviour
 		if (ObjetoViento.gameObject.tag == "Cubito")
 		{
 			GameObject atolondrado = (GameObject) Instantiate(Fx, transform.position, transform.rotation);
+			// attachToMe hangs the effect and the sound on the raft, so they outlive the mine.
 			if (attachToMe)
-			{
-				atolondrado.transform.parent = transform;
-				Destroy(atolondrado.gameObject, DestruyemeEn);
-				// The effects, the mine and the raft are only destroyed when attachToMe is true.
-				// The mine goes almost at once and the raft after DestruyemeEn.
-				Destroy(mina, 0.1f);
-				Destroy(balsa, DestruyemeEn);
-			}
+				atolondrado.transform.parent = balsa.transform;
+			Destroy(atolondrado.gameObject, DestruyemeEn);
+			// The mine goes almost at once and the raft after DestruyemeEn.
+			Destroy(mina, 0.1f);
+			Destroy(balsa, DestruyemeEn);
 			GameObject sesosPajaro = (GameObject) Instantiate(SonidoExplosion, transform.position, transform.rotation);
 			if (attachToMe)
-			{
-				sesosPajaro.transform.parent = transform;
-				Destroy(sesosPajaro.gameObject, DestruyemeEn);
-			}
+				sesosPajaro.transform.parent = balsa.transform;
+			Destroy(sesosPajaro.gameObject, DestruyemeEn);
 			distancia = Vector3.Distance(balsa.transform.position, ObjetoViento.transform.position);
 			// Distances below 1 are raised to 1, so the divisor is always at least 2.
 			if (!(distancia >= 1)) distancia = 1;

@@ -39,7 +39,7 @@ public class Moneda : MonoBehaviour
 		{
 			Debug.Log("Moneda¡¡¡");
 			//Para que no de los puntos infinitamente, cuando lo coges se pone a true
-			if (RePuntos == 2 && !UnaSolaVez)
+			if (!UnaSolaVez)
 			{
 				//K-Coins y sumamente sencillo
 				MessageList.Instance().AddMessage(((RePuntos) + " K-Coins"));
@@ -48,26 +48,21 @@ public class Moneda : MonoBehaviour
 				UnaSolaVez = true;
 				//Crea el sonido
 				GameObject sesosPajaro = (GameObject) Instantiate(SonidoLingoteoro, transform.position, transform.rotation);
-				// The effect, the OnLingoteoro flag and the ingot's destruction all happen only
-				// when attachToMe is true.
+				// attachToMe only chooses whether the sound and effect follow the coin.
 				if (attachToMe)
-				{
 					sesosPajaro.transform.parent = transform;
-					Destroy(sesosPajaro.gameObject, Destruyemeen);
-					//Crea el efecto
-					GameObject atolondrado = (GameObject) Instantiate(EfectoLingoteoro, transform.position, transform.rotation);
-					if (attachToMe)
-					{
-						atolondrado.transform.parent = transform;
-						Destroy(atolondrado.gameObject, Destruyemeen);
-						//Le avisamos a los scrpts que está el lingote cogido, por si tienen algo que ver con eso
-						OnLingoteoro = true;
-						//Destruye el lingote en el tiempo de Destruyemeen
-						yield return new WaitForSeconds(Destruyemeen);
-						Destroy(Lingoteoro);
-						//Fin
-					}
-				}
+				Destroy(sesosPajaro.gameObject, Destruyemeen);
+				//Crea el efecto
+				GameObject atolondrado = (GameObject) Instantiate(EfectoLingoteoro, transform.position, transform.rotation);
+				if (attachToMe)
+					atolondrado.transform.parent = transform;
+				Destroy(atolondrado.gameObject, Destruyemeen);
+				//Le avisamos a los scrpts que está el lingote cogido, por si tienen algo que ver con eso
+				OnLingoteoro = true;
+				//Destruye el lingote en el tiempo de Destruyemeen
+				yield return new WaitForSeconds(Destruyemeen);
+				Destroy(Lingoteoro);
+				//Fin
 			}
 		}
 	}

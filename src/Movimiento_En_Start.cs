@@ -103,7 +103,7 @@ public class Movimiento_En_Start : MonoBehaviour
 		//Igual que antes,, si quiero rotar, y quiero loop
 		if (RotacionX == o && LoopRotacion == o)
 		{
-			yield return new WaitForSeconds(Temporizador);
+			if (!MovimientoX) yield return new WaitForSeconds(Temporizador);
 			GameObject hulk = gameObject;
 			Boo.Lang.Hash Hulk = new Boo.Lang.Hash();
 			Hulk.Add("x", DestinoRotacionX);
@@ -118,7 +118,7 @@ public class Movimiento_En_Start : MonoBehaviour
 		//Igual que antes, pero no hay loop =)
 		if (RotacionX == o && !LoopRotacion)
 		{
-			yield return new WaitForSeconds(Temporizador);
+			if (!MovimientoX) yield return new WaitForSeconds(Temporizador);
 			GameObject rescueHulk = gameObject;
 			Boo.Lang.Hash lowHulk = new Boo.Lang.Hash();
 			lowHulk.Add("x", DestinoRotacionX);

@@ -110,17 +110,15 @@ public class Movimiento_Objecto2 : MonoBehaviour
 			yield return new WaitForSeconds((TiempoDeRecorrido + TiempoDeRecorrido) - 0.5f);
 			GameObject sesosPajaro = (GameObject) Instantiate(SonidoMartillo, transform.position, transform.rotation);
 			if (attachToMe)
-			{
 				sesosPajaro.transform.parent = transform;
-				// Each hammer sound object lives 1 s.
-				Destroy(sesosPajaro.gameObject, 1);
-				yield return new WaitForSeconds(TiempoDeRecorrido);
-				yield return new WaitForSeconds(0.5f);
-				once = false;
-				// After the first cycle Invertido is cleared, so all later cycles take the
-				// non-inverted path.
-				Invertido = false;
-			}
+			// Each hammer sound object lives 1 s.
+			Destroy(sesosPajaro.gameObject, 1);
+			yield return new WaitForSeconds(TiempoDeRecorrido);
+			yield return new WaitForSeconds(0.5f);
+			once = false;
+			// After the first cycle Invertido is cleared, so all later cycles take the
+			// non-inverted path.
+			Invertido = false;
 		}
 		//No invertido
 		if (Martillo == o && !once && !Invertido)
@@ -130,15 +128,12 @@ public class Movimiento_Objecto2 : MonoBehaviour
 			// every 2T seconds, about 4 s for T = 2.
 			yield return new WaitForSeconds(TiempoDeRecorrido - 0.5f);
 			GameObject sesosPajaro = (GameObject) Instantiate(SonidoMartillo, transform.position, transform.rotation);
-			// If attachToMe is false, once is never cleared and only a single hammer ever sounds.
 			if (attachToMe)
-			{
 				sesosPajaro.transform.parent = transform;
-				Destroy(sesosPajaro.gameObject, 1);
-				yield return new WaitForSeconds(TiempoDeRecorrido);
-				yield return new WaitForSeconds(0.5f);
-				once = false;
-			}
+			Destroy(sesosPajaro.gameObject, 1);
+			yield return new WaitForSeconds(TiempoDeRecorrido);
+			yield return new WaitForSeconds(0.5f);
+			once = false;
 		}
 	}
 	public virtual void Main()

@@ -49,10 +49,9 @@ public class Movimiento_Objecto_Temporizador : MonoBehaviour
 	public float Temporizador;
 
 	/// <summary>
-	/// Update runs every frame, so a new Movimiento coroutine starts each frame and each one issues
-	/// its own tweens after the delay.
+	/// Starts the Movimiento coroutine once, which issues the tweens after the delay.
 	/// </summary>
-	public virtual void Update()
+	public virtual void Start()
 	{
 		StartCoroutine(Movimiento());
 	}
@@ -60,8 +59,7 @@ public class Movimiento_Objecto_Temporizador : MonoBehaviour
 	public virtual IEnumerator Movimiento()
 	{
 		bool flag = true;
-		// Each enabled branch has its own wait, so with both move and rotation enabled the
-		// rotation starts Temporizador seconds after the move, not together with it.
+		// With both move and rotation enabled, the rotation starts together with the move.
 		if (MovimientoX == flag && Loop == flag)
 		{
 			yield return new WaitForSeconds(Temporizador);
@@ -77,13 +75,13 @@ public class Movimiento_Objecto_Temporizador : MonoBehaviour
 		if (RotacionX == flag && LoopRotacion == flag)
 		{
 			// The rotation targets are absolute angles in degrees, because RotateTo is used here.
-			yield return new WaitForSeconds(Temporizador);
+			if (!MovimientoX) yield return new WaitForSeconds(Temporizador);
 			Hashtable hashtable3 = iTween.Hash("x", DestinoRotacionX, "time", TiempoDeRotacion, "easeType", CurvaRotacion, "loopType", RotacionDeLoop, "y", DestinoRotacionY, "z", DestinoRotacionZ);
 			iTween.RotateTo(gameObject, hashtable3);
 		}
 		if (RotacionX == flag && !LoopRotacion)
 		{
-			yield return new WaitForSeconds(Temporizador);
+			if (!MovimientoX) yield return new WaitForSeconds(Temporizador);
 			Hashtable hashtable4 = iTween.Hash("x", DestinoRotacionX, "time", TiempoDeRotacion, "easeType", CurvaRotacion, "y", DestinoRotacionY, "z", DestinoRotacionZ);
 			iTween.RotateTo(gameObject, hashtable4);
 		}

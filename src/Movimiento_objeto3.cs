@@ -67,11 +67,11 @@ public class Movimiento_objeto3 : MonoBehaviour
 
 	public virtual void Start()
 	{
+		StartCoroutine(esperaunpoco());
 	}
 
 	/// <summary>
-	/// This runs every frame, so the tweens are issued again each frame and a new esperaunpoco
-	/// coroutine starts each frame as well.
+	/// This runs every frame, so the tweens are issued again each frame.
 	/// </summary>
 	public virtual void Update()
 	{
@@ -96,13 +96,10 @@ public class Movimiento_objeto3 : MonoBehaviour
 			Hashtable hashtable4 = iTween.Hash("x", DestinoRotacionX, "time", TiempoDeRotacion, "easeType", CurvaRotacion, "y", DestinoRotacionY, "z", DestinoRotacionZ);
 			iTween.RotateTo(gameObject, hashtable4);
 		}
-		StartCoroutine(esperaunpoco());
 	}
 
 	/// <summary>
-	/// Every coroutine started from Update reaches this step, so if ObjetoMatar is this object or
-	/// an ancestor, destroying it stops the later ones. Otherwise one prefab is spawned per
-	/// coroutine.
+	/// Started once from Start, so ObjetoMatar is destroyed and one prefab is spawned.
 	/// </summary>
 	public virtual IEnumerator esperaunpoco()
 	{

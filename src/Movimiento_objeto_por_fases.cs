@@ -184,8 +184,7 @@ public class Movimiento_objeto_por_fases : MonoBehaviour
 	public virtual IEnumerator Parte2()
 	{
 		bool flag = true;
-		// With both move and rotation enabled, the rotation waits a second TiempoDeRecorrido after
-		// the move starts, so it begins at twice phase A's time.
+		// With both move and rotation enabled, the rotation starts together with the move.
 		if (MovimientoXB == flag && LoopB == flag)
 		{
 			yield return new WaitForSeconds(TiempoDeRecorrido);
@@ -200,13 +199,13 @@ public class Movimiento_objeto_por_fases : MonoBehaviour
 		}
 		if (RotacionXB == flag && LoopRotacionB == flag)
 		{
-			yield return new WaitForSeconds(TiempoDeRecorrido);
+			if (!MovimientoXB) yield return new WaitForSeconds(TiempoDeRecorrido);
 			Hashtable hashtable3 = iTween.Hash("x", DestinoRotacionXB, "time", TiempoDeRotacionB, "easeType", CurvaRotacionB, "loopType", RotacionDeLoopB, "y", DestinoRotacionYB, "z", DestinoRotacionZB);
 			iTween.RotateTo(gameObject, hashtable3);
 		}
 		if (RotacionXB == flag && !LoopRotacionB)
 		{
-			yield return new WaitForSeconds(TiempoDeRecorrido);
+			if (!MovimientoXB) yield return new WaitForSeconds(TiempoDeRecorrido);
 			Hashtable hashtable4 = iTween.Hash("x", DestinoRotacionXB, "time", TiempoDeRotacionB, "easeType", CurvaRotacionB, "y", DestinoRotacionYB, "z", DestinoRotacionZB);
 			iTween.RotateTo(gameObject, hashtable4);
 		}
@@ -235,13 +234,13 @@ public class Movimiento_objeto_por_fases : MonoBehaviour
 		}
 		if (RotacionXC == flag && LoopRotacionC == flag)
 		{
-			yield return new WaitForSeconds(recorrido3);
+			if (!MovimientoXC) yield return new WaitForSeconds(recorrido3);
 			Hashtable hashtable3 = iTween.Hash("x", DestinoRotacionXC, "time", TiempoDeRotacionC, "easeType", CurvaRotacionC, "loopType", RotacionDeLoopC, "y", DestinoRotacionYC, "z", DestinoRotacionZC);
 			iTween.RotateTo(gameObject, hashtable3);
 		}
 		if (RotacionXC == flag && !LoopRotacionC)
 		{
-			yield return new WaitForSeconds(recorrido3);
+			if (!MovimientoXC) yield return new WaitForSeconds(recorrido3);
 			Hashtable hashtable4 = iTween.Hash("x", DestinoRotacionXC, "time", TiempoDeRotacionC, "easeType", CurvaRotacionC, "y", DestinoRotacionYC, "z", DestinoRotacionZC);
 			iTween.RotateTo(gameObject, hashtable4);
 		}

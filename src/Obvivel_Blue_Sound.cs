@@ -11,8 +11,8 @@ public class Obvivel_Blue_Sound : MonoBehaviour
 	public float esperaSecsObvivel; //Esta línea creo que es la de mayor chicha. Cuando alguna instancia de la prefab OBVIVEL y pille con derecho a reproducción, ésta esperará esta cantidad de segundos antes de emitir el susodicho garabato.
 	public float esperaSecsRisas; //Entonces, para cuando alguna instancia de la prefab OBVIVEL y pille con derecho a reproducción, ésta esperará esta cantidad de segundos antes de emitir el susodicho risas.
 	/// <summary>
-	/// When attachToMe is false, only the voice is spawned. It is not parented and is never
-	/// destroyed, and the laughter is not spawned at all.
+	/// Parents the voice and the laughter to this object; either way both play and are destroyed
+	/// after DestruyemeEn.
 	/// </summary>
 	public bool attachToMe = true;
 	/// <summary>
@@ -57,20 +57,16 @@ void Update()
 			yield return new WaitForSeconds(esperaSecsObvivel); //Cuando alguna instancia de la prefab OBVIVEL y pille con derecho a reproducción, ésta esperará esta cantidad de segundos antes de emitir el susodicho garabato.
 			GameObject o = (GameObject)Instantiate(vozObvivel, this.transform.position, this.transform.rotation); //Con esta línea le estoy dando vida a la prefab OBVIVEL.
 			if(attachToMe)
-			{
 				o.transform.parent = this.transform;
-				Destroy(o, DestruyemeEn);
+			Destroy(o, DestruyemeEn);
 			
-				// This delay is counted after the voice starts, so the laughter begins at
-				// esperaSecsObvivel + esperaSecsRisas seconds.
-				yield return new WaitForSeconds(esperaSecsRisas); //Cuando alguna instancia de la prefab OBVIVEL y pille con derecho a reproducción, ésta esperará esta cantidad de segundos antes de emitir el susodicho risa.
-				GameObject o2 = (GameObject)Instantiate(vozRisas, this.transform.position, this.transform.rotation); //Con esta línea le estoy dando vida a la prefab de las risas.
-				if(attachToMe)
-				{
-					o2.transform.parent = this.transform;
-					Destroy(o2, DestruyemeEn);
-				}
-			}
+			// This delay is counted after the voice starts, so the laughter begins at
+			// esperaSecsObvivel + esperaSecsRisas seconds.
+			yield return new WaitForSeconds(esperaSecsRisas); //Cuando alguna instancia de la prefab OBVIVEL y pille con derecho a reproducción, ésta esperará esta cantidad de segundos antes de emitir el susodicho risa.
+			GameObject o2 = (GameObject)Instantiate(vozRisas, this.transform.position, this.transform.rotation); //Con esta línea le estoy dando vida a la prefab de las risas.
+			if(attachToMe)
+				o2.transform.parent = this.transform;
+			Destroy(o2, DestruyemeEn);
 		}
 	}
 

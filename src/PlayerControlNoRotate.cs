@@ -29,6 +29,8 @@ public class PlayerControlNoRotate : MonoBehaviour
 
 	public float EsteObjetoz;
 
+	public float EsteObjetow = 1f;
+
 	public virtual void Start()
 	{
 		// This overrides any reference set in the inspector. It needs an object tagged
@@ -48,11 +50,12 @@ public class PlayerControlNoRotate : MonoBehaviour
 		EsteObjetox = EsteObjeto.transform.rotation.x;
 		EsteObjetoy = EsteObjeto.transform.rotation.y;
 		EsteObjetoz = EsteObjeto.transform.rotation.z;
+		EsteObjetow = EsteObjeto.transform.rotation.w;
 	}
 
 	/// <summary>
-	/// Moves EsteObjeto onto the ball's sampled position. It then copies x, y and z of its
-	/// quaternion onto TodaElArea one by one, while TodaElArea keeps its own w.
+	/// Moves EsteObjeto onto the ball's sampled position. It then gives TodaElArea its sampled
+	/// rotation, w included, so the x, y and z copies that follow leave it as it is.
 	/// </summary>
 	public virtual void FixedUpdate()
 	{
@@ -69,7 +72,7 @@ public class PlayerControlNoRotate : MonoBehaviour
 		float z2 = (position3.z = z);
 		Vector3 vector3 = (EsteObjeto.transform.position = position3);
 		float x3 = EsteObjetox;
-		Quaternion rotation = TodaElArea.transform.rotation;
+		Quaternion rotation = new Quaternion(EsteObjetox, EsteObjetoy, EsteObjetoz, EsteObjetow);
 		float x4 = (rotation.x = x3);
 		Quaternion quaternion = (TodaElArea.transform.rotation = rotation);
 		float y3 = EsteObjetoy;

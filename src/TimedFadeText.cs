@@ -16,6 +16,7 @@ public class TimedFadeText : MonoBehaviour
 		if (!guiText.material) {
 			Debug.Log("You're Screwed!");
 			enabled = false;
+			return;
 		}
 		// The fade ends at whatever alpha the material was authored with, not always 1.
 		startAlpha = guiText.material.color.a;

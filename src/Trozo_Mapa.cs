@@ -22,9 +22,8 @@ public class Trozo_Mapa : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Runs as a coroutine, so the piece stays for DestruyemeEn seconds while its parented sound
-	/// and effect play, then is destroyed. With attachToMe false, only an unparented sound is
-	/// spawned.
+	/// Runs as a coroutine, so the piece stays for DestruyemeEn seconds while its sound and effect
+	/// play, then is destroyed. attachToMe only chooses whether they are parented to it.
 	/// </summary>
 	public virtual IEnumerator OnTriggerEnter (Collider theCollision)
 	{
@@ -32,17 +31,15 @@ public class Trozo_Mapa : MonoBehaviour
 			Debug.Log ("Trozo de Mapa Adquirido¡¡¡");
 			MessageList.Instance ().AddMessage ("You got a piece of a Map");
 			var smokeClone = (GameObject)(GameObject.Instantiate (SonidoTrozoMapa, transform.position, transform.rotation));
-			if (attachToMe) {
+			if (attachToMe)
 				smokeClone.transform.parent = transform;
-				Destroy (smokeClone, DestruyemeEn);
-				var smokeClone01 = (GameObject)(GameObject.Instantiate (EfectoTrozoMapa, transform.position, transform.rotation));
-				if (attachToMe) {
-					smokeClone01.transform.parent = transform;
-					Destroy (smokeClone01, DestruyemeEn);
-					yield return new WaitForSeconds (DestruyemeEn);
-					Destroy (TrozoMapa);
-				}
-			}
+			Destroy (smokeClone, DestruyemeEn);
+			var smokeClone01 = (GameObject)(GameObject.Instantiate (EfectoTrozoMapa, transform.position, transform.rotation));
+			if (attachToMe)
+				smokeClone01.transform.parent = transform;
+			Destroy (smokeClone01, DestruyemeEn);
+			yield return new WaitForSeconds (DestruyemeEn);
+			Destroy (TrozoMapa);
 		}
 	}
 }

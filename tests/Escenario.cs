@@ -77,7 +77,8 @@ public class Escenario : PruebaJuego
 			c.MovimientoX = true; c.DestinoX = 5; c.TiempoDeRecorrido = 1; c.Curva = iTween.EaseType.linear;
 			temporizado = Objeto("Temporizado");
 			var d = temporizado.AddComponent<Movimiento_Objecto_Temporizador>();
-			d.MovimientoX = true; d.DestinoZ = 6; d.TiempoDeRecorrido = 1; d.Temporizador = 0.5f; d.Curva = iTween.EaseType.linear;
+			d.MovimientoX = true; d.DestinoZ = 6; d.TiempoDeRecorrido = 1; d.Temporizador = 0.9f; d.Curva = iTween.EaseType.linear;
+			d.RotacionX = true; d.DestinoRotacionY = 90; d.TiempoDeRotacion = 1; d.CurvaRotacion = iTween.EaseType.linear;
 			puerta = Objeto("Puerta");
 			obj3 = Objeto("Objeto3");
 			var e = obj3.AddComponent<Movimiento_objeto3>();
@@ -96,9 +97,11 @@ public class Escenario : PruebaJuego
 		Cerca(new Vector3(-2, 0, 0), obj2.transform.position);
 		Cerca(new Vector3(5, 1, 2), porEje.transform.position);
 		Cerca(new Vector3(0, 0, 6), temporizado.transform.position);
+		Cerca(90, temporizado.transform.eulerAngles.y, 0.5f); // turned together with the move
 		Cerca(new Vector3(0, -3, 0), obj3.transform.position);
 		Assert.True(puerta == null);
-		Assert.NotNull(GameObject.Find("Caja(Clone)"));
+		GameObject.Find("Caja(Clone)").name = "Caja vista";
+		Assert.Null(GameObject.Find("Caja(Clone)")); // one box, not one a frame
 		Cerca(120, rotador.transform.eulerAngles.y, 0.5f);
 		Assert.Empty(Anfitrion.Errores);
 	}
@@ -136,7 +139,9 @@ public class Escenario : PruebaJuego
 			var m = pieza.AddComponent<Movimiento_objeto_por_fases>();
 			m.MovimientoX = true; m.DestinoX = 2; m.TiempoDeRecorrido = 1; m.Curva = iTween.EaseType.linear;
 			m.SegundaParte = true; m.MovimientoXB = true; m.DestinoXB = 2; m.DestinoYB = 2; m.TiempoDeRecorridoB = 1; m.CurvaB = iTween.EaseType.linear;
+			m.RotacionXB = true; m.DestinoRotacionYB = 90; m.TiempoDeRotacionB = 1; m.CurvaRotacionB = iTween.EaseType.linear;
 			m.TerceraParte = true; m.MovimientoXC = true; m.DestinoYC = 2; m.TiempoDeRecorridoC = 1; m.CurvaC = iTween.EaseType.linear;
+			m.RotacionXC = true; m.TiempoDeRotacionC = 1; m.CurvaRotacionC = iTween.EaseType.linear;
 			m.MatarObjeto = true; m.ObjetoAMatar = fantasma;
 			m.LLamarObjeto = true; m.InvocarObjeto = "Objetos/Caja";
 		});
@@ -146,10 +151,13 @@ public class Escenario : PruebaJuego
 		Cerca(new Vector3(2, 0, 0), pieza.transform.position, 0.1f);
 		Anfitrion.Segundos(1f);
 		Cerca(new Vector3(2, 2, 0), pieza.transform.position, 0.1f);
+		Cerca(90, pieza.transform.eulerAngles.y, 5f); // each phase turns while it moves
 		Assert.True(RuedaDentadaFantasma.Tocando);
 		Assert.Null(GameObject.Find("Caja(Clone)"));
 		Anfitrion.Segundos(1.1f);
 		Cerca(new Vector3(0, 2, 0), pieza.transform.position, 0.1f);
+		float giro = pieza.transform.eulerAngles.y;
+		Cerca(0, System.Math.Min(giro, 360 - giro), 5f);
 		Assert.False(RuedaDentadaFantasma.Tocando);
 		Assert.NotNull(GameObject.Find("Caja(Clone)"));
 		Assert.True(fantasma != null);
@@ -215,6 +223,8 @@ public class Escenario : PruebaJuego
 		Cerca(20f / 2 * 0.02f, cubito.rigidbody.velocity.y, 1e-3f);
 		Assert.True(mina == null);
 		Assert.True(balsa != null);
+		Assert.NotNull(GameObject.Find("Fx(Clone)")); // they outlive the mine
+		Assert.NotNull(GameObject.Find("Boom(Clone)"));
 		Anfitrion.Segundos(3f);
 		Assert.True(balsa == null);
 		Assert.Empty(Anfitrion.Errores);
@@ -266,7 +276,7 @@ public class Escenario : PruebaJuego
 	public void Disparadores_no_hacen_nada_con_un_objeto_sin_la_etiqueta_pedida()
 	{
 		BolaJuego.velocidad = 250; Bubble.BurbujaDentro = false;
-		GameObject bola = null, cubo = null, trozo = null, saltador = null, ventilador = null, mina = null, burbuja = null;
+		GameObject bola = null, cubo = null, trozo = null, saltador = null, tostadora = null, ventilador = null, mina = null, burbuja = null, magnetica = null;
 		Anfitrion.Construir(() =>
 		{
 			bola = Canica();
@@ -280,6 +290,10 @@ public class Escenario : PruebaJuego
 			saltador = Objeto("Jumper");
 			var j = saltador.AddComponent<Jumper>();
 			j.FuerzaHaciaArribaoAbajo = 100; j.SonidoJumper = t.SonidoTrozoMapa;
+			tostadora = Objeto("Tostadora");
+			tostadora.AddComponent<JumperTostadora>().DevolverValoresEn = 0.5f;
+			magnetica = Objeto("Magnetica");
+			magnetica.AddComponent<Magnetica>().blastForce = -5;
 			ventilador = Objeto("Ventilador");
 			var v = ventilador.AddComponent<Ventilador_Viento>();
 			v.Ventilador = v.EmpujeViento = ventilador; v.FuerzaViento = 10;
@@ -293,6 +307,8 @@ public class Escenario : PruebaJuego
 		foreach (GameObject g in new[] { trozo, saltador, burbuja }) g.SendMessage("OnTriggerEnter", cubo.collider);
 		ventilador.SendMessage("OnTriggerStay", cubo.collider);
 		mina.SendMessage("OnTriggerEnter", bola.collider);
+		tostadora.SendMessage("OnTriggerExit", cubo.collider);
+		magnetica.SendMessage("OnTriggerStay", cubo.collider); // it has not found the marble yet
 		Anfitrion.Segundos(1f);
 		Assert.True(trozo != null && mina != null);
 		Assert.Null(GameObject.Find("Mensaje"));

@@ -372,6 +372,7 @@ public class Menus : PruebaJuego
 			bola.rigidbody.isKinematic = true;
 			bola.transform.position = new Vector3(3, 1, -2);
 			area = Objeto("Area");
+			area.transform.eulerAngles = new Vector3(0, 180, 0);
 			PlayerControlNoRotate nr = Objeto("Pivote").AddComponent<PlayerControlNoRotate>();
 			nr.EsteObjeto = tablero; nr.TodaElArea = area;
 		});
@@ -390,6 +391,7 @@ public class Menus : PruebaJuego
 		Assert.Equal(-2f, tablero.transform.position.z, 4);
 		Assert.Equal(q.x, area.transform.rotation.x, 4);
 		Assert.Equal(q.z, area.transform.rotation.z, 4);
+		Assert.Equal(q.w, area.transform.rotation.w, 4); // the area takes the board's whole rotation
 		Assert.Empty(Anfitrion.Errores);
 	}
 

@@ -349,6 +349,7 @@ public class Partida : PruebaJuego
 		VidaExtra.OnVidaExtra = CheckPoint.OnCHKpoint = false;
 		LingoteOro oro = null;
 		LlaveBronceada llave = null;
+		LlavePlateada plata = null;
 		VidaExtra vida = null;
 		Trozo_Mapa mapa = null;
 		GameObject bola = null;
@@ -362,6 +363,9 @@ public class Partida : PruebaJuego
 			oro.Lingoteoro = oro.gameObject; oro.SonidoLingoteoro = oro.EfectoLingoteoro = s;
 			llave = Con<LlaveBronceada>("Llave");
 			llave.LlaveBronceada1 = llave.gameObject; llave.SonidoLlaveBronceada = llave.EfectoLlaveBronceada = s; llave.DestruyemeEn = 1;
+			plata = Con<LlavePlateada>("Plata");
+			plata.LlavePlateada1 = plata.gameObject; plata.SonidoLlavePlateada = plata.EfectoLlavePlateada = s; plata.DestruyemeEn = 1;
+			plata.attachToMe = false; // the sound and effect stay unparented
 			vida = Con<VidaExtra>("Vida");
 			vida.ok = vida.gameObject; vida.SonidoVidaExtra = vida.EfectoVidaExtra = s; vida.DestruyemeEn = 1;
 			mapa = Con<Trozo_Mapa>("Mapa");
@@ -375,24 +379,25 @@ public class Partida : PruebaJuego
 		Anfitrion.Fotogramas(1);
 		Assert.Equal("0", puntos.text);
 
-		foreach (MonoBehaviour m in new MonoBehaviour[] { oro, llave, mapa, vida }) m.SendMessage("OnTriggerEnter", bola.collider);
+		foreach (MonoBehaviour m in new MonoBehaviour[] { oro, llave, plata, mapa, vida }) m.SendMessage("OnTriggerEnter", bola.collider);
 		Anfitrion.Fotogramas(1);
 		Assert.Equal("100 Puntos", Mensaje());
 		Assert.Equal("Puertas de Bronce Desbloqueadas", Mensaje());
+		Assert.Equal("Puertas Plateadas Abiertas", Mensaje());
 		Assert.Equal("You got a piece of a Map", Mensaje());
 		Assert.Null(Mensaje());
 		Assert.Equal("100", puntos.text);
-		Assert.Equal(new[] { true, false, false }, Activos(iconos));
+		Assert.Equal(new[] { true, true, false }, Activos(iconos));
 		Assert.Equal(3, Reiniciador.Vidas);
 		Assert.Equal("Vida Extra", titulo.text);
 
 		Anfitrion.Segundos(1.1f);
-		Assert.True(oro == null && llave == null && vida == null && mapa == null);
+		Assert.True(oro == null && llave == null && plata == null && vida == null && mapa == null);
 		Assert.Empty(Anfitrion.Errores);
 	}
 
 	[Theory]
-	[InlineData("Moneda", 2, "2 K-Coins")]
+	[InlineData("Moneda", 5, "5 K-Coins")]
 	[InlineData("LingoteOro", 100, "100 Puntos")]
 	[InlineData("LingotePlata", 50, "50 Puntos")]
 	[InlineData("LlaveDorada", 1, "Puertas Doradas Abiertas")]
@@ -412,7 +417,7 @@ public class Partida : PruebaJuego
 			p = Objeto(tipo);
 			switch (tipo)
 			{
-				case "Moneda": Moneda m = p.AddComponent<Moneda>(); m.Lingoteoro = p; m.SonidoLingoteoro = m.EfectoLingoteoro = s; break;
+				case "Moneda": Moneda m = p.AddComponent<Moneda>(); m.Lingoteoro = p; m.SonidoLingoteoro = m.EfectoLingoteoro = s; m.RePuntos = cuenta; break;
 				case "LingoteOro": LingoteOro o = p.AddComponent<LingoteOro>(); o.Lingoteoro = p; o.SonidoLingoteoro = o.EfectoLingoteoro = s; break;
 				case "LingotePlata": LingotePlata l = p.AddComponent<LingotePlata>(); l.Lingoteplata = p; l.SonidoLingoteplata = l.EfectoLingoteplata = s; break;
 				default: LlaveDorada ld = p.AddComponent<LlaveDorada>(); ld.LlaveDorada1 = p; ld.SonidoLlaveDorada = ld.EfectoLlaveDorada = s; break;
@@ -478,7 +483,7 @@ public class Partida : PruebaJuego
 			chk.SonidoCHK = Sonido();
 			titulo = Texto(); titulo.gameObject.AddComponent<ExtraLife2d>().Texto = titulo;
 		});
-		Anfitrion.Segundos(0.6f); // the checkpoint looks the marble up by its tag
+		Anfitrion.Fotogramas(1); // before its first search for the marble
 		chk.SendMessage("OnTriggerEnter", bola.collider);
 		Anfitrion.Fotogramas(1);
 		Assert.Equal(new Vector3(3, 1, 2), CheckPoint.checkpointPosition);
@@ -597,6 +602,7 @@ public class Partida : PruebaJuego
 		Assert.Equal(new[] { false, false, true, true }, Activos(m));
 
 		Anfitrion.Clic(apagar.gameObject);
+		Assert.True(sube.gameObject.activeSelf); // only the script goes off
 		float y = sube.pixelOffset.y;
 		Anfitrion.Fotogramas(5);
 		Assert.Equal(y, sube.pixelOffset.y); // the script no longer runs
