@@ -2,7 +2,7 @@ using System.Threading;
 using UnityEngine;
 using Xunit;
 
-// J18..J25: moving scenery, forces, floating, spawners and bubbles, blowing, camera, screen fitting, decoration.
+// Moving scenery, forces, floating, spawners and bubbles, blowing, camera, screen fitting, decoration.
 public class Escenario : PruebaJuego
 {
 	static void Cerca(float esperado, float real, float margen = 0.05f)
@@ -22,7 +22,7 @@ public class Escenario : PruebaJuego
 		return Anfitrion.Prefab(ruta, caja);
 	}
 
-	// J18 moving scenery
+	// Moving scenery
 
 	[Fact]
 	public void Plataforma_se_mueve_tras_su_temporizador_y_luego_quita_y_llama_objetos()
@@ -166,7 +166,7 @@ public class Escenario : PruebaJuego
 		Assert.Empty(Anfitrion.Errores);
 	}
 
-	// J19 jumpers, fans, mines, magnets
+	// Jumpers, fans, mines, magnets
 
 	[Fact]
 	public void Ventilador_empuja_la_canica_la_mina_el_cubito_y_el_iman_su_capa()
@@ -320,7 +320,7 @@ public class Escenario : PruebaJuego
 		Assert.Empty(Anfitrion.Errores);
 	}
 
-	// J20 floating
+	// Floating
 
 	[Fact]
 	public void Balsas_flotan_al_nivel_del_agua_y_la_bandera_ondea()
@@ -362,7 +362,7 @@ public class Escenario : PruebaJuego
 		Assert.Empty(Anfitrion.Errores);
 	}
 
-	// J21 spawners and bubbles
+	// Spawners and bubbles
 
 	[Fact]
 	public void La_burbuja_retiene_la_canica_muestra_el_boton_y_no_llama_otra_hasta_pincharla()
@@ -436,7 +436,7 @@ public class Escenario : PruebaJuego
 		Assert.True(vieja == null);
 	}
 
-	// J22 blowing
+	// Blowing
 
 	[Theory]
 	[InlineData(0.3f, 30f)]
@@ -480,7 +480,7 @@ public class Escenario : PruebaJuego
 		Assert.Empty(Anfitrion.Errores);
 	}
 
-	// J23 camera and tutorials
+	// Camera and tutorials
 
 	[Fact]
 	public void La_camara_sigue_a_la_canica_y_los_tutoriales_encuentran_camara_vaso_y_pila()
@@ -519,7 +519,7 @@ public class Escenario : PruebaJuego
 		Assert.Empty(Anfitrion.Errores);
 	}
 
-	// J24 screen fitting and looks
+	// Screen fitting and looks
 
 	[Theory]
 	[InlineData(480, 21, 0.05f)]
@@ -563,7 +563,7 @@ public class Escenario : PruebaJuego
 		Assert.Empty(Anfitrion.Errores);
 	}
 
-	// J25 decorative motion
+	// Decorative motion
 
 	[Fact]
 	public void Bolas_engranajes_y_trozos_giran_el_rayo_parpadea_y_el_trozo_se_coge()

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-// J1..J8: language, profile, control mode, tilt sensitivity, board tilt, tilt buttons, graphics, volume.
+// Language, profile, control mode, tilt sensitivity, board tilt, tilt buttons, graphics, volume.
 public class Menus : PruebaJuego
 {
 	static Dictionary<string, GameObject> Objetos(params string[] nombres)
@@ -27,7 +27,7 @@ public class Menus : PruebaJuego
 		return go;
 	}
 
-	// J1 language
+	// Language
 
 	[Theory]
 	[InlineData(true)]
@@ -82,7 +82,7 @@ public class Menus : PruebaJuego
 		Assert.Empty(Anfitrion.Errores);
 	}
 
-	// J2 profile
+	// Profile
 
 	[Fact]
 	public void J2_primer_inicio_borra_el_progreso_toma_el_nombre_y_luego_va_al_mapa()
@@ -191,7 +191,7 @@ public class Menus : PruebaJuego
 		Assert.Equal("Ana" + new string('x', 22), e.Nombre);
 	}
 
-	// J3 control mode
+	// Control mode
 
 	static readonly string[] Marcas = { "Gyro", "Gyro_off", "Toque", "Toque_off", "GyroH", "GyroH_off" };
 
@@ -275,7 +275,7 @@ public class Menus : PruebaJuego
 		Assert.Empty(Anfitrion.Errores);
 	}
 
-	// J4 tilt sensitivity
+	// Tilt sensitivity
 
 	[Fact]
 	public void J4_los_botones_suben_y_bajan_la_sensibilidad_y_la_muestran_de_2_a_10()
@@ -341,7 +341,7 @@ public class Menus : PruebaJuego
 		Assert.Equal(tope, PlayerPrefs.GetFloat(clave));
 	}
 
-	// J5 tilting the board
+	// Tilting the board
 
 	static PlayerControl Tablero(GameObject tablero)
 	{
@@ -422,7 +422,7 @@ public class Menus : PruebaJuego
 		Assert.Equal(esperaY, PlayerControl.tiltAroundY, 3);
 	}
 
-	// J6 tilt buttons and the marble
+	// Tilt buttons and the marble
 
 	[Fact]
 	public void J6_los_botones_pulsados_inclinan_y_empujan_la_canica_que_es_seguida()
@@ -487,7 +487,7 @@ public class Menus : PruebaJuego
 		Assert.InRange(inclinacion(), -0.1f, 0.1f);
 	}
 
-	// J7 graphics quality
+	// Graphics quality
 
 	[Fact]
 	public void J7_el_nivel_elegido_se_aplica_se_guarda_se_resalta_y_se_vuelve_a_aplicar()
@@ -554,7 +554,7 @@ public class Menus : PruebaJuego
 		Assert.Equal(esperado, QualitySettings.currentLevel);
 	}
 
-	// J8 volume
+	// Volume
 
 	[Fact]
 	public void J8_los_deslizadores_estan_en_el_volumen_guardado_y_los_sonidos_suenan_con_el()

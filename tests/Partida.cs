@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// J9..J17: difficulty and lives, buying zones, stages, marbles and bags, pickups and messages,
+// Difficulty and lives, buying zones, stages, marbles and bags, pickups and messages,
 // checkpoint, pause menu, end of stage, loading screens and slideshows.
 public class Partida : PruebaJuego
 {
@@ -61,7 +61,7 @@ public class Partida : PruebaJuego
 		f.Desactiva3 = o[4]; f.Desactiva4 = o[5]; f.Desactiva5 = o[6]; f.Activa = o[7]; f.ActivaOtro = o[8];
 	}
 
-	// J9 difficulty, lives, countdown
+	// Difficulty, lives, countdown
 
 	[Fact]
 	public void Dificultad_se_elige_y_se_muestra_y_la_cuenta_atras_congela_una_vez()
@@ -128,7 +128,7 @@ public class Partida : PruebaJuego
 		}
 	}
 
-	// J10 buying zones
+	// Buying zones
 
 	[Fact]
 	public void Zona_se_compra_por_10000_en_orden_y_se_muestra_desbloqueada()
@@ -205,7 +205,7 @@ public class Partida : PruebaJuego
 		Assert.Equal(new[] { debes, !debes, activa, !activa }, Activos(new[] { c.DebesAdquirir, c.Yomismo, c.Activa, c.Desactiva }));
 	}
 
-	// J11 stages
+	// Stages
 
 	[Fact]
 	public void Fases_las_desbloqueadas_muestran_su_cubo_que_carga_su_nivel()
@@ -245,7 +245,7 @@ public class Partida : PruebaJuego
 		Assert.Empty(Anfitrion.Errores);
 	}
 
-	// J12 marbles and bags
+	// Marbles and bags
 
 	[Fact]
 	public void Kanikas_desbloqueada_y_elegida_se_muestran_y_la_bolsa_cogida_se_ve_en_el_hud()
@@ -337,7 +337,7 @@ public class Partida : PruebaJuego
 		Assert.Equal(masa, bola.rigidbody.mass);
 	}
 
-	// J13 pickups, score, messages
+	// Pickups, score, messages
 
 	[Fact]
 	public void Recogibles_se_cuentan_se_anuncian_y_se_van()
@@ -464,7 +464,7 @@ public class Partida : PruebaJuego
 		Assert.True(b == null);
 	}
 
-	// J14 checkpoint
+	// Checkpoint
 
 	[Fact]
 	public void CheckPoint_solo_la_primera_pasada_guarda_el_sitio_lo_anuncia_y_suena()
@@ -502,7 +502,7 @@ public class Partida : PruebaJuego
 		Assert.Empty(Anfitrion.Errores);
 	}
 
-	// J15 pause menu
+	// Pause menu
 
 	[Fact]
 	public void Pausa_opciones_y_vuelta_y_reiniciar_pide_confirmacion()
@@ -611,7 +611,7 @@ public class Partida : PruebaJuego
 		Assert.Equal(y + 10, sube.pixelOffset.y); // 2 px a frame
 	}
 
-	// J16 end of stage
+	// End of stage
 
 	[Fact]
 	public void Fin_de_fase_muestra_el_menu_final_y_congela_el_juego_y_el_reloj()
@@ -693,7 +693,7 @@ public class Partida : PruebaJuego
 		Assert.Equal(new[] { true, false }, Activos(new[] { idiomas.Eng, idiomas.Esp }));
 	}
 
-	// J17 loading and slideshows
+	// Loading and slideshows
 
 	[Fact]
 	public void Carga_voz_de_inicio_presentacion_y_pantallas_de_carga_llevan_al_nivel()
