@@ -17,16 +17,14 @@ public class CHK_LLaves : MonoBehaviour
 
 	void Update ()
 	{
-		// Comparing against this true local is the same as testing the static flag directly.
-		bool Encontrado = true;
-		if (LlaveBronceada.OnLlaveBronceada == Encontrado) //ENCONTRADA LLAVE BRONCEADA
+		if (LlaveBronceada.OnLlaveBronceada) //ENCONTRADA LLAVE BRONCEADA
 			this.LlaveB.SetActive (true);											
 
 
-		if (LlavePlateada.OnLlavePlateada == Encontrado) //ENCONTRADA LLAVE PLATEADA
+		if (LlavePlateada.OnLlavePlateada) //ENCONTRADA LLAVE PLATEADA
 			this.LlaveP.SetActive (true);
 
-		if (LlaveDorada.OnLlaveDorada == Encontrado) //ENCONTRADA LLAVE DORADA
+		if (LlaveDorada.OnLlaveDorada) //ENCONTRADA LLAVE DORADA
 			this.LlaveD.SetActive (true);
 
 

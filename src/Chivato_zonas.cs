@@ -28,9 +28,8 @@ public class Chivato_zonas : MonoBehaviour {
 			
 		// The checks run in order, so if several flags are set in the inspector, the last true one
 		// (calle) wins.
-		bool Activado = true;	
 		// If no flag is set, the click leaves the selection unchanged.
-		if (cocinaB == Activado)
+		if (cocinaB)
 		{
 			Comprar_zonas.cocina = true;
 			Comprar_zonas.salon = false;
@@ -39,7 +38,7 @@ public class Chivato_zonas : MonoBehaviour {
 		}
 	
 		
-		if (salonB == Activado)
+		if (salonB)
 		{
 			Comprar_zonas.cocina = false;
 			Comprar_zonas.salon = true;
@@ -48,7 +47,7 @@ public class Chivato_zonas : MonoBehaviour {
 		}
 		
 
-		if (garageB == Activado)
+		if (garageB)
 		{
 			Comprar_zonas.cocina = false;
 			Comprar_zonas.salon = false;
@@ -56,7 +55,7 @@ public class Chivato_zonas : MonoBehaviour {
 			Comprar_zonas.calle = false;
 		}
 		
-		if (calleB == Activado)
+		if (calleB)
 		{
 			Comprar_zonas.cocina = false;
 			Comprar_zonas.salon = false;

@@ -49,9 +49,8 @@ public class Chk_Blokeo_Kanikas : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		bool Encontrado = true;	
 		// This must run before the checks below so the test unlocks take effect in the same Start.
-		if (ModoTesteo == Encontrado)
+		if (ModoTesteo)
 		{				
 				PlayerPrefs.SetInt("Kanika_Protagonista", 1);
 				PlayerPrefs.SetInt("Kanika_Perezosa", 1);

@@ -34,8 +34,7 @@ public class Chk_Bloqueador_Calle : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		bool Encontrado = true;	
-		if (ModoTesteo == Encontrado)
+		if (ModoTesteo)
 		{		
 			PlayerPrefs.SetInt("Calle_2", 1);
 			PlayerPrefs.SetInt("Calle_3", 1);

@@ -34,8 +34,7 @@ public class Chk_Bloqueadores_Cocina : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		bool Encontrado = true;	
-		if (ModoTesteo == Encontrado)
+		if (ModoTesteo)
 		{		
 			PlayerPrefs.SetInt("Cocina_2", 1);
 			PlayerPrefs.SetInt("Cocina_3", 1);

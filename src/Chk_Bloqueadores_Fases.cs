@@ -33,8 +33,7 @@ public class Chk_Bloqueadores_Fases : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		bool Encontrado = true;	
-		if (ModoTesteo == Encontrado)
+		if (ModoTesteo)
 		{		
 			PlayerPrefs.SetInt("Dormitorio_2", 1);
 			PlayerPrefs.SetInt("Dormitorio_3", 1);

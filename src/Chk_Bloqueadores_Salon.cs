@@ -36,9 +36,7 @@ public class Chk_Bloqueadores_Salon : MonoBehaviour
 	/// </summary>
 	public virtual void Start ()
 	{
-		bool activo = true;
-
-		if (ModoTesteo== activo)
+		if (ModoTesteo)
 		{
 			PlayerPrefs.SetInt ("Salon_2", 1);
 			PlayerPrefs.SetInt ("Salon_3",1);

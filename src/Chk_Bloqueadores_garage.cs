@@ -37,9 +37,7 @@ public class Chk_Bloqueadores_garage : MonoBehaviour
 	/// </summary>
 	public virtual void Start ()
 	{
-		bool activo = true;
-
-		if (ModoTesteo== activo)
+		if (ModoTesteo)
 		{
 			PlayerPrefs.SetInt ("Garage_2", 1);
 			PlayerPrefs.SetInt ("Garage_3",1);

@@ -23,11 +23,9 @@ public class Chk_Zonas_Compradas : MonoBehaviour
 
 	public virtual void Start ()
 	{		
-		bool activo = true;
-
 		// Test mode saves every zone as bought, and the purchase stays after the flag is turned
 		// off.
-		if (ModoTesteo== activo)
+		if (ModoTesteo)
 		{
 			PlayerPrefs.SetInt ("Zona_Cocina", 1);
 			PlayerPrefs.SetInt ("Zona_Garage",1);

@@ -55,14 +55,13 @@ public class Comprar_zonas : MonoBehaviour
 	public virtual void OnMouseDown ()
 	{
 		
-		bool activo = true;
 		// A balance of exactly 10000 is enough, and one purchase leaves 0.
 		if ((kcoins) >= 10000)
 		{
 			
 			// Kitchen is the first zone and has no prerequisite; a zone already owned is not
 			// charged again.
-			if (cocina == activo) 
+			if (cocina) 
 			
 				if (PlayerPrefs.GetInt ("Zona_Cocina") == 0)
 			{
@@ -78,7 +77,7 @@ public class Comprar_zonas : MonoBehaviour
 			
 			// Salon requires the kitchen, garage requires the salon, and street requires the
 			// garage.
-			if (salon == activo) 
+			if (salon) 
 			
 				if (PlayerPrefs.GetInt ("Zona_Cocina") == 1)
 			{
@@ -99,7 +98,7 @@ public class Comprar_zonas : MonoBehaviour
 			}
 			
 			
-			if (garage == activo) 
+			if (garage) 
 			
 				if (PlayerPrefs.GetInt ("Zona_Salon") == 1)
 			{
@@ -120,7 +119,7 @@ public class Comprar_zonas : MonoBehaviour
 				Yomismo.SetActive (false);
 			}
 			
-			if (calle == activo) 
+			if (calle) 
 			
 				if (PlayerPrefs.GetInt ("Zona_Garage") == 1)
 			{

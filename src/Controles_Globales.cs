@@ -32,9 +32,7 @@ public class Controles_Globales : MonoBehaviour {
 	/// </summary>
 	void OnMouseDown () {
 		
-		bool ObjetoActivar=true;
-		
-		if (Gyroscopio == ObjetoActivar) {
+		if (Gyroscopio) {
 			Gyro.SetActive(true);
 			Gyro_off.SetActive(false);
 			Toque.SetActive(false);
@@ -48,7 +46,7 @@ public class Controles_Globales : MonoBehaviour {
 			PlayerPrefs.SetInt("TILTH", 0);
 		}
 		
-		if (TocarPantalla == ObjetoActivar) {
+		if (TocarPantalla) {
 			Gyro.SetActive(false);
 			Gyro_off.SetActive(true);
 			Toque.SetActive(true);
@@ -62,7 +60,7 @@ public class Controles_Globales : MonoBehaviour {
 			PlayerPrefs.SetInt("TILTH", 0);
 		}
 		
-		if (GyroscopioH == ObjetoActivar) {
+		if (GyroscopioH) {
 			Gyro.SetActive(false);
 			Gyro_off.SetActive(true);
 			Toque.SetActive(false);

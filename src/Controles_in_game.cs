@@ -25,15 +25,13 @@ public class Controles_in_game : MonoBehaviour {
 	/// </summary>
 	void OnMouseDown () {
 		
-		bool ObjetoActivar=true;
-		
-		if (Gyro == ObjetoActivar)
+		if (Gyro)
 			EasyTouch.SetActive(false);
 		
-		if (GyroH == ObjetoActivar)
+		if (GyroH)
 			EasyTouch.SetActive(false);
 		
-		if (tactil == ObjetoActivar)
+		if (tactil)
 			EasyTouch.SetActive(true);
 	}
 }

@@ -28,112 +28,109 @@ public class Desbloqueador_next_area : MonoBehaviour
 	/// </summary>
 	public void Start()
 	{
-		bool bool_yes2;
-		bool_yes2 = true;
-
 		#region Desbloqueos manuales
 
 		// Every Area flag that is set applies to each selected room. Setting two room flags
 		// unlocks the same area numbers in both rooms.
-		if (Dormitorio == bool_yes2)
+		if (Dormitorio)
 		{
-			if (Area2 == bool_yes2)
+			if (Area2)
 				PlayerPrefs.SetInt("Dormitorio_2",1);
-			if (Area3 == bool_yes2)
+			if (Area3)
 				PlayerPrefs.SetInt("Dormitorio_3",1);
-			if (Area4 == bool_yes2)
+			if (Area4)
 				PlayerPrefs.SetInt("Dormitorio_4",1);
-			if (Area5 == bool_yes2)
+			if (Area5)
 				PlayerPrefs.SetInt("Dormitorio_5",1);
-			if (Area6 == bool_yes2)
+			if (Area6)
 				PlayerPrefs.SetInt("Dormitorio_6",1);
-			if (Area7 == bool_yes2)
+			if (Area7)
 				PlayerPrefs.SetInt("Dormitorio_7",1);
-			if (Area8 == bool_yes2)
+			if (Area8)
 				PlayerPrefs.SetInt("Dormitorio_8",1);
-			if (Area9 == bool_yes2)
+			if (Area9)
 				PlayerPrefs.SetInt("Dormitorio_9",1);
 		}
 
 
-		if (Cocina == bool_yes2)
+		if (Cocina)
 		{
-			if (Area2 == bool_yes2)
+			if (Area2)
 				PlayerPrefs.SetInt("Cocina_2",1);
-			if (Area3 == bool_yes2)
+			if (Area3)
 				PlayerPrefs.SetInt("Cocina_3",1);
-			if (Area4 == bool_yes2)
+			if (Area4)
 				PlayerPrefs.SetInt("Cocina_4",1);
-			if (Area5 == bool_yes2)
+			if (Area5)
 				PlayerPrefs.SetInt("Cocina_5",1);
-			if (Area6 == bool_yes2)
+			if (Area6)
 				PlayerPrefs.SetInt("Cocina_6",1);
-			if (Area7 == bool_yes2)
+			if (Area7)
 				PlayerPrefs.SetInt("Cocina_7",1);
-			if (Area8 == bool_yes2)
+			if (Area8)
 				PlayerPrefs.SetInt("Cocina_8",1);
-			if (Area9 == bool_yes2)
+			if (Area9)
 				PlayerPrefs.SetInt("Cocina_9",1);
 		}
 
 
-		if (Salon == bool_yes2)
+		if (Salon)
 		{
-			if (Area2 == bool_yes2)
+			if (Area2)
 				PlayerPrefs.SetInt("Salon_2",1);
-			if (Area3 == bool_yes2)
+			if (Area3)
 				PlayerPrefs.SetInt("Salon_3",1);
-			if (Area4 == bool_yes2)
+			if (Area4)
 				PlayerPrefs.SetInt("Salon_4",1);
-			if (Area5 == bool_yes2)
+			if (Area5)
 				PlayerPrefs.SetInt("Salon_5",1);
-			if (Area6 == bool_yes2)
+			if (Area6)
 				PlayerPrefs.SetInt("Salon_6",1);
-			if (Area7 == bool_yes2)
+			if (Area7)
 				PlayerPrefs.SetInt("Salon_7",1);
-			if (Area8 == bool_yes2)
+			if (Area8)
 				PlayerPrefs.SetInt("Salon_8",1);
-			if (Area9 == bool_yes2)
+			if (Area9)
 				PlayerPrefs.SetInt("Salon_9",1);
 		}
 
-		if (Garage == bool_yes2)
+		if (Garage)
 		{
-			if (Area2 == bool_yes2)
+			if (Area2)
 				PlayerPrefs.SetInt("Garage_2",1);
-			if (Area3 == bool_yes2)
+			if (Area3)
 				PlayerPrefs.SetInt("Garage_3",1);
-			if (Area4 == bool_yes2)
+			if (Area4)
 				PlayerPrefs.SetInt("Garage_4",1);
-			if (Area5 == bool_yes2)
+			if (Area5)
 				PlayerPrefs.SetInt("Garage_5",1);
-			if (Area6 == bool_yes2)
+			if (Area6)
 				PlayerPrefs.SetInt("Garage_6",1);
-			if (Area7 == bool_yes2)
+			if (Area7)
 				PlayerPrefs.SetInt("Garage_7",1);
-			if (Area8 == bool_yes2)
+			if (Area8)
 				PlayerPrefs.SetInt("Garage_8",1);
-			if (Area9 == bool_yes2)
+			if (Area9)
 				PlayerPrefs.SetInt("Garage_9",1);
 		}
 
-		if (Calle == bool_yes2)
+		if (Calle)
 		{
-			if (Area2 == bool_yes2)
+			if (Area2)
 				PlayerPrefs.SetInt("Calle_2",1);
-			if (Area3 == bool_yes2)
+			if (Area3)
 				PlayerPrefs.SetInt("Calle_3",1);
-			if (Area4 == bool_yes2)
+			if (Area4)
 				PlayerPrefs.SetInt("Calle_4",1);
-			if (Area5 == bool_yes2)
+			if (Area5)
 				PlayerPrefs.SetInt("Calle_5",1);
-			if (Area6 == bool_yes2)
+			if (Area6)
 				PlayerPrefs.SetInt("Calle_6",1);
-			if (Area7 == bool_yes2)
+			if (Area7)
 				PlayerPrefs.SetInt("Calle_7",1);
-			if (Area8 == bool_yes2)
+			if (Area8)
 				PlayerPrefs.SetInt("Calle_8",1);
-			if (Area9 == bool_yes2)
+			if (Area9)
 				PlayerPrefs.SetInt("Calle_9",1);
 		}
 

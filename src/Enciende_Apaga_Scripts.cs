@@ -14,16 +14,13 @@ public class Enciende_Apaga_Scripts : MonoBehaviour
 	/// </summary>
 	public void OnMouseDown()
 	{
-		bool bool_yes2;
-		bool_yes2 = true;
-		
-		if (Encender == bool_yes2)
+		if (Encender)
 		{
 			((Behaviour)ObjetoDelScript.GetComponent(NombreScript)).enabled = true;
 		}
 
 		// Checked after Encender, so when both flags are set the component ends up switched off.
-		if (Apagar == bool_yes2)
+		if (Apagar)
 		{
 			((Behaviour)ObjetoDelScript.GetComponent(NombreScript)).enabled = false;
 		}

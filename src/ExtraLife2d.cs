@@ -24,12 +24,7 @@ public class ExtraLife2d : MonoBehaviour
 	/// </summary>
 	public void Update()
 	{
-
-		bool SHOW_TITLE;
-
-		SHOW_TITLE = true;
-
-		if (VidaExtra.OnVidaExtra == SHOW_TITLE) 
+		if (VidaExtra.OnVidaExtra) 
 		{
 			if (PlayerPrefs.GetInt("SPA") == 1)
 				Texto.guiText.text = "Vida Extra";	
@@ -56,7 +51,7 @@ public class ExtraLife2d : MonoBehaviour
 		
 		// Uses the same size and step as the extra-life title. If both flags are set in one frame,
 		// the size changes twice per frame and only the checkpoint text stays.
-		if (CheckPoint.OnCHKpoint == SHOW_TITLE) 
+		if (CheckPoint.OnCHKpoint) 
 		{
 			Texto.guiText.text = "CheckPoint";
 			

@@ -25,8 +25,7 @@ public class GuiArriba : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (activado == flag)
+		if (activado)
 		{
 			// The tilt takes ten times the value from the previous frame, so the clamp at 2 holds
 			// it at 20.

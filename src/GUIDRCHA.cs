@@ -25,8 +25,7 @@ public class GuiDrcha : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (activado == flag)
+		if (activado)
 		{
 			// The tilt is ten times the value before this frame's step, so the clamp at -2 holds
 			// it at -20.

@@ -17,8 +17,7 @@ public class Listen_for_bubble : MonoBehaviour {
  /// Copies Bubble.BurbujaDentro onto pinchaBubbles every frame, showing or hiding it.
  /// </summary>
  public virtual void Update () {
-		bool abc = true;
-		if (Bubble.BurbujaDentro == abc){
+		if (Bubble.BurbujaDentro){
 			pinchaBubbles.SetActive(true);
 		}
  	if (Bubble.BurbujaDentro == false){

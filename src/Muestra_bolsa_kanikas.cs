@@ -17,10 +17,9 @@ public class Muestra_bolsa_kanikas : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool bola = true;
-		if (Bolsa_Kanikas.TengoBolsa == bola)
+		if (Bolsa_Kanikas.TengoBolsa)
 		{
-			if (Fin_Fase.FIN == bola)
+			if (Fin_Fase.FIN)
 			{
 				Bolsa_kanikas_hud.SetActive(false);
 			}

@@ -14,7 +14,6 @@ public class Puntuaciones : MonoBehaviour {
 
     public virtual void  Update (){
         string StringPuntos;
-        bool true_ = true;
         StringPuntos = PuntosTotales.ToString();
 
         // All three branches write the same text, so every score of zero or more is shown.
@@ -25,7 +24,7 @@ public class Puntuaciones : MonoBehaviour {
         if(PuntosTotales >= 02)
             PuntosText.text = StringPuntos;
 
-        if(FinalArea == true_){
+        if(FinalArea){
 
             // Guards the save so "score" is written only once per instance, not every frame.
             if(unasolavez == false){

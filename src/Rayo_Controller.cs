@@ -27,15 +27,11 @@ public class Rayo_Controller : MonoBehaviour {
     /// overlap.
     /// </summary>
     public virtual void  Update (){
-        bool two;
-
         // With sound off the lightning object is kept hidden every frame.
         if(SonidoOn == false)
             Rayo.SetActive (false);
 
-        two = true;
-
-        if(SonidoOn == two){
+        if(SonidoOn){
             StartCoroutine(Extra());
         }
     }

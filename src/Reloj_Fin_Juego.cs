@@ -22,9 +22,7 @@
 
         public virtual void Update ()
         {
-            bool true_ = true;
-
-            if(Activo == true_){
+            if(Activo){
                 // Truncates to whole seconds, so the CeilToInt below has nothing left to round.
                 guiTime = (int)(Time.time - startTime);
 
