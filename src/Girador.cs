@@ -17,22 +17,16 @@ public class Girador : MonoBehaviour
 	/// </summary>
 	public void Update()
 	{
-		float YomismoX;
 		Quaternion rotation;
-		float YomismoZ;
 		Quaternion rotation2;
 
 
-		YomismoX = PlayerControl.YomismoX;
-
 		rotation = EsteObjeto.transform.rotation;
-		rotation.x = YomismoX;
+		rotation.x = PlayerControl.YomismoX;
 		EsteObjeto.transform.rotation = rotation;
 
-		YomismoZ = PlayerControl.YomismoZ;
-
 		rotation2 = EsteObjeto.transform.rotation;
-		rotation2.z = YomismoZ;
+		rotation2.z = PlayerControl.YomismoZ;
 		EsteObjeto.transform.rotation = rotation2;
 	}
 }

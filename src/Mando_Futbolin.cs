@@ -13,12 +13,12 @@ public class Mando_Futbolin : MonoBehaviour
 	public virtual void Update()
 	{
 		//Hace la suma del movimiento Z de la Lanza Bazoka... No de las 2, de las 4 que hay
-		System.Single ar = (((PlayerControl.YomismoZ + PlayerControl.YomismoZ) + PlayerControl.YomismoZ) + PlayerControl.YomismoZ);
-		Quaternion up = EsteObjeto.transform.rotation;
+		float sumaZ = (((PlayerControl.YomismoZ + PlayerControl.YomismoZ) + PlayerControl.YomismoZ) + PlayerControl.YomismoZ);
+		Quaternion rotacion = EsteObjeto.transform.rotation;
 		// The sum goes straight into the quaternion's raw z component, not into an angle in
 		// degrees.
-		System.Single w2 = up.z = ar;
-		EsteObjeto.transform.rotation = up;
+		rotacion.z = sumaZ;
+		EsteObjeto.transform.rotation = rotacion;
 	}
 	
 	public virtual void Main()

@@ -19,11 +19,10 @@ public class Mensajero : MonoBehaviour
 	{
 		// Moves the text up by mutiplicador pixels every frame, so the speed depends on frame
 		// rate. At 60 fps and 2 px that is 120 px per second.
-		System.Single ai = (Texto.guiText.pixelOffset.y + mutiplicador);
+		float nuevaY = (Texto.guiText.pixelOffset.y + mutiplicador);
 		Vector2 pixelOffset = Texto.guiText.pixelOffset;
-		System.Single w2 = pixelOffset.y = ai;
-		Vector2 vector;
-		Texto.guiText.pixelOffset = vector = pixelOffset;
+		pixelOffset.y = nuevaY;
+		Texto.guiText.pixelOffset = pixelOffset;
 	}
 	
 	public virtual void Main()

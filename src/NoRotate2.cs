@@ -19,33 +19,25 @@ public class NoRotate2 : MonoBehaviour
 		// Only x follows Chk_Audio_Volumen.CuboX. y and z are held at fixed values every frame.
 		float x = Chk_Audio_Volumen.CuboX;
 		Vector3 position = EsteObjeto.transform.position;
-		float x2 = (position.x = x);
-		Vector3 vector = (EsteObjeto.transform.position = position);
-		float y = -2.800478f;
+		position.x = x;
+		EsteObjeto.transform.position = position;
 		Vector3 position2 = EsteObjeto.transform.position;
-		float y2 = (position2.y = y);
-		Vector3 vector2 = (EsteObjeto.transform.position = position2);
-		float z = -5.786606f;
+		position2.y = -2.800478f;
+		EsteObjeto.transform.position = position2;
 		Vector3 position3 = EsteObjeto.transform.position;
-		float z2 = (position3.z = z);
-		Vector3 vector3 = (EsteObjeto.transform.position = position3);
+		position3.z = -5.786606f;
+		EsteObjeto.transform.position = position3;
 		// These values are written straight into the quaternion components, not as Euler angles.
 		// Unity then uses the resulting quaternion, so -270 does not mean a -270 degree turn.
-		int num = -270;
 		Quaternion rotation = EsteObjeto.transform.rotation;
-		float x3 = num;
-		rotation.x = x3;
-		Quaternion quaternion = (EsteObjeto.transform.rotation = rotation);
-		int num2 = 0;
+		rotation.x = -270;
+		EsteObjeto.transform.rotation = rotation;
 		Quaternion rotation2 = EsteObjeto.transform.rotation;
-		float y3 = num2;
-		rotation2.y = y3;
-		Quaternion quaternion2 = (EsteObjeto.transform.rotation = rotation2);
-		int num3 = 0;
+		rotation2.y = 0;
+		EsteObjeto.transform.rotation = rotation2;
 		Quaternion rotation3 = EsteObjeto.transform.rotation;
-		float z3 = num3;
-		rotation3.z = z3;
-		Quaternion quaternion3 = (EsteObjeto.transform.rotation = rotation3);
+		rotation3.z = 0;
+		EsteObjeto.transform.rotation = rotation3;
 	}
 
 	public void Main()

@@ -20,16 +20,16 @@ public class Norotate : MonoBehaviour
 		// The result depends on BolaJuego having written YomismoPOSx/y/z earlier in this frame.
 		float yomismoPOSx = BolaJuego.YomismoPOSx;
 		Vector3 position = EsteObjeto.transform.position;
-		float x = (position.x = yomismoPOSx);
-		Vector3 vector = (EsteObjeto.transform.position = position);
+		position.x = yomismoPOSx;
+		EsteObjeto.transform.position = position;
 		float yomismoPOSy = BolaJuego.YomismoPOSy;
 		Vector3 position2 = EsteObjeto.transform.position;
-		float y = (position2.y = yomismoPOSy);
-		Vector3 vector2 = (EsteObjeto.transform.position = position2);
+		position2.y = yomismoPOSy;
+		EsteObjeto.transform.position = position2;
 		float yomismoPOSz = BolaJuego.YomismoPOSz;
 		Vector3 position3 = EsteObjeto.transform.position;
-		float z = (position3.z = yomismoPOSz);
-		Vector3 vector3 = (EsteObjeto.transform.position = position3);
+		position3.z = yomismoPOSz;
+		EsteObjeto.transform.position = position3;
 	}
 
 	public void Main()

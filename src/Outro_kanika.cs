@@ -44,22 +44,18 @@ public class Outro_kanika : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		float num = 0f;
 		Rect pixelInset = guiTexture.pixelInset;
-		float x = (pixelInset.x = num);
-		Rect rect2 = (guiTexture.pixelInset = pixelInset);
-		float num2 = 0f;
+		pixelInset.x = 0f;
+		guiTexture.pixelInset = pixelInset;
 		Rect pixelInset2 = guiTexture.pixelInset;
-		float y = (pixelInset2.y = num2);
-		Rect rect4 = (guiTexture.pixelInset = pixelInset2);
-		float width = Screen.width;
+		pixelInset2.y = 0f;
+		guiTexture.pixelInset = pixelInset2;
 		Rect pixelInset3 = guiTexture.pixelInset;
-		float width2 = (pixelInset3.width = width);
-		Rect rect6 = (guiTexture.pixelInset = pixelInset3);
-		float height = Screen.height;
+		pixelInset3.width = Screen.width;
+		guiTexture.pixelInset = pixelInset3;
 		Rect pixelInset4 = guiTexture.pixelInset;
-		float height2 = (pixelInset4.height = height);
-		Rect rect8 = (guiTexture.pixelInset = pixelInset4);
+		pixelInset4.height = Screen.height;
+		guiTexture.pixelInset = pixelInset4;
 	}
 
 	/// <summary>

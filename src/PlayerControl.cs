@@ -152,8 +152,8 @@ public class PlayerControl : MonoBehaviour
 		}
 		// Eases the board toward the target rotation with a fraction of Time.deltaTime*velocidad
 		// each step. For example, 0.02*2 closes 4% of the remaining gap.
-		Quaternion quaternion = Quaternion.Euler(tiltAroundY, (float)0, tiltAroundX);
-		transform.rotation = Quaternion.Slerp(transform.rotation, quaternion, Time.deltaTime * velocidad);
+		Quaternion rotacionDeseada = Quaternion.Euler(tiltAroundY, 0, tiltAroundX);
+		transform.rotation = Quaternion.Slerp(transform.rotation, rotacionDeseada, Time.deltaTime * velocidad);
 	}
 
 	public void Main()

@@ -59,30 +59,24 @@ public class PlayerControlNoRotate : MonoBehaviour
 	/// </summary>
 	public virtual void FixedUpdate()
 	{
-		float x = bjx;
 		Vector3 position = EsteObjeto.transform.position;
-		float x2 = (position.x = x);
-		Vector3 vector = (EsteObjeto.transform.position = position);
-		float y = bjy;
+		position.x = bjx;
+		EsteObjeto.transform.position = position;
 		Vector3 position2 = EsteObjeto.transform.position;
-		float y2 = (position2.y = y);
-		Vector3 vector2 = (EsteObjeto.transform.position = position2);
-		float z = bjz;
+		position2.y = bjy;
+		EsteObjeto.transform.position = position2;
 		Vector3 position3 = EsteObjeto.transform.position;
-		float z2 = (position3.z = z);
-		Vector3 vector3 = (EsteObjeto.transform.position = position3);
-		float x3 = EsteObjetox;
+		position3.z = bjz;
+		EsteObjeto.transform.position = position3;
 		Quaternion rotation = new Quaternion(EsteObjetox, EsteObjetoy, EsteObjetoz, EsteObjetow);
-		float x4 = (rotation.x = x3);
-		Quaternion quaternion = (TodaElArea.transform.rotation = rotation);
-		float y3 = EsteObjetoy;
+		rotation.x = EsteObjetox;
+		TodaElArea.transform.rotation = rotation;
 		Quaternion rotation2 = TodaElArea.transform.rotation;
-		float y4 = (rotation2.y = y3);
-		Quaternion quaternion2 = (TodaElArea.transform.rotation = rotation2);
-		float z3 = EsteObjetoz;
+		rotation2.y = EsteObjetoy;
+		TodaElArea.transform.rotation = rotation2;
 		Quaternion rotation3 = TodaElArea.transform.rotation;
-		float z4 = (rotation3.z = z3);
-		Quaternion quaternion3 = (TodaElArea.transform.rotation = rotation3);
+		rotation3.z = EsteObjetoz;
+		TodaElArea.transform.rotation = rotation3;
 	}
 
 	public void Main()
