@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityScript.Lang;
 
 public class floater_multipoint
 	: MonoBehaviour
@@ -21,7 +20,7 @@ public class floater_multipoint
 	public virtual void FixedUpdate ()
 	{
 		
-		for (int i = 0; (i < Extensions.get_length(bPoints)); i++)
+		for (int i = 0; (i < bPoints.Length); i++)
 		{
 			
 			Vector3 floatPoint = bPoints[i].transform.position;
@@ -31,12 +30,12 @@ public class floater_multipoint
 			float forcefactor = (1f - (floatPoint.y - waterLevel) / floatHeight);
 			
 			// Shared across points so total lift does not grow with point count.
-			forcefactor /= Extensions.get_length(bPoints);
+			forcefactor /= bPoints.Length;
 			
 			if (forcefactor > 0)
 			{
 				
-				Vector3 floatMotion = -Physics.gravity * (forcefactor - this.rigidbody.velocity.y * bounceDamp / Extensions.get_length(bPoints) * Time.deltaTime);
+				Vector3 floatMotion = -Physics.gravity * (forcefactor - this.rigidbody.velocity.y * bounceDamp / bPoints.Length * Time.deltaTime);
 				
 				this.rigidbody.AddForceAtPosition(floatMotion, floatPoint);}
 			

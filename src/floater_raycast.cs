@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityScript.Lang;
 
 public class floater_raycast
 	: MonoBehaviour
@@ -22,7 +21,7 @@ public class floater_raycast
 	public virtual void FixedUpdate ()
 	{
 		
-		for (int i = 0; (i < Extensions.get_length(bPoints)); i++)
+		for (int i = 0; (i < bPoints.Length); i++)
 		{
 			
 			Vector3 floatPoint = bPoints[i].transform.position;
@@ -43,14 +42,14 @@ public class floater_raycast
 			
 			float forcefactor = (1f - (floatPoint.y - waterLevel) / floatHeight);
 			
-			forcefactor /= Extensions.get_length(bPoints);
+			forcefactor /= bPoints.Length;
 			
 			Vector3 floatMotion;
 			
 			if (forcefactor > 0)
 			{
 				
-				floatMotion = -Physics.gravity * (forcefactor - this.rigidbody.velocity.y * bounceDamp / Extensions.get_length(bPoints) * Time.deltaTime);
+				floatMotion = -Physics.gravity * (forcefactor - this.rigidbody.velocity.y * bounceDamp / bPoints.Length * Time.deltaTime);
 				
 				this.rigidbody.AddForceAtPosition(floatMotion, floatPoint);
 			}

@@ -1,4 +1,4 @@
-// Stand-in for UnityScript.Lang of the UnityScript runtime: its growable Array and the Extensions helpers (array.length).
+// Stand-in for UnityScript.Lang of the UnityScript runtime: its growable Array.
 using System.Collections.Generic;
 
 namespace UnityScript.Lang
@@ -16,15 +16,6 @@ namespace UnityScript.Lang
 		{
 			get { return items[index]; }
 			set { items[index] = value; }
-		}
-	}
-
-	public static class Extensions
-	{
-		/// <summary>UnityScript's array.length on a built-in array.</summary>
-		public static int get_length(System.Array a)
-		{
-			return a.Length;
 		}
 	}
 }
