@@ -40,13 +40,12 @@ public class Invocador_Burbuja : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator OnTriggerStay()
 	{
-		bool flag = true;
 		if (!espera && !Bubble.BurbujaDentro)
 		{
-			objeto = (GameObject)UnityEngine.Object.Instantiate((GameObject)Resources.Load(InvocarObjeto, typeof(GameObject)));
+			objeto = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(InvocarObjeto, typeof(GameObject)));
 			// Translate moves the spawn by the ball position along the prefab's own axes.
 			objeto.transform.Translate(Bolajuego.transform.position);
-			if (Destruir == flag)
+			if (Destruir)
 			{
 				UnityEngine.Object.Destroy(DestruirObjeto, 0.1f);
 			}

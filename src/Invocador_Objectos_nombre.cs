@@ -35,12 +35,11 @@ public class Invocador_Objectos_nombre : MonoBehaviour
 
 	public virtual IEnumerator OnTriggerEnter()
 	{
-		bool flag = true;
 		if (!espera)
 		{
 			matamucho();
-			objeto = (GameObject)UnityEngine.Object.Instantiate((GameObject)Resources.Load(InvocarObjeto, typeof(GameObject)));
-			if (Destruir == flag)
+			objeto = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(InvocarObjeto, typeof(GameObject)));
+			if (Destruir)
 			{
 				UnityEngine.Object.Destroy(DestruirObjeto, 0.1f);
 			}

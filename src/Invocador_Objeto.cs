@@ -35,11 +35,10 @@ public class Invocador_Objeto : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator OnTriggerStay()
 	{
-		bool flag = true;
 		if (!espera)
 		{
-			objeto = (GameObject)UnityEngine.Object.Instantiate((GameObject)Resources.Load(InvocarObjeto, typeof(GameObject)));
-			if (Destruir == flag)
+			objeto = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(InvocarObjeto, typeof(GameObject)));
+			if (Destruir)
 			{
 				UnityEngine.Object.Destroy(DestruirObjeto, 0.1f);
 			}

@@ -69,12 +69,11 @@ public class JumperTostadora : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator OnTriggerEnter(Collider theCollision)
 	{
-		bool flag = true;
-		if (((Component)theCollision).gameObject.tag == "Bolajuego")
+		if (theCollision.gameObject.tag == "Bolajuego")
 		{
 			if (!unavez)
 			{
-				masa = ((Component)theCollision).rigidbody.mass;
+				masa = theCollision.rigidbody.mass;
 				presion = BolaJuego.factorpresion;
 				presionpapel = BolaJuego_Papel.factorpresion;
 				speed = BolaJuego.velocidad;
@@ -84,14 +83,14 @@ public class JumperTostadora : MonoBehaviour
 			if (!Dentro)
 			{
 				Dentro = true;
-				if (ArribaoAbajo == flag && !unasolavez)
+				if (ArribaoAbajo && !unasolavez)
 				{
 					if (PlayerPrefs.GetString("Kanika_Seleccionada") == "Kanika_Examen_Fallido")
 					{
 						Jumper_canyon.DisparoPapel = true;
 						Bubble.DisparoPapel = true;
 					}
-					((Component)theCollision).rigidbody.mass = 0.8f;
+					theCollision.rigidbody.mass = 0.8f;
 					BolaJuego.downPressureFactor3 = 1f;
 					BolaJuego_Papel.downPressureFactor3 = 1f;
 					BolaJuego.velocidad = 750;
@@ -100,24 +99,24 @@ public class JumperTostadora : MonoBehaviour
 					// The launch comes esperaSecs after mass and speed are set. With the defaults,
 					// that is a 1 s delay and a 3 s recharge.
 					yield return new WaitForSeconds(esperaSecs);
-					GameObject so = (GameObject)UnityEngine.Object.Instantiate(SonidoJumper, ((Component)this).transform.position, ((Component)this).transform.rotation);
-					UnityEngine.Object.Destroy(so, 1.5f);
-					((Component)theCollision).rigidbody.AddForce(Vector3.up * FuerzaHaciaArribaoAbajo);
+					GameObject sonido = (GameObject)UnityEngine.Object.Instantiate(SonidoJumper, transform.position, transform.rotation);
+					UnityEngine.Object.Destroy(sonido, 1.5f);
+					theCollision.rigidbody.AddForce(Vector3.up * FuerzaHaciaArribaoAbajo);
 					yield return new WaitForSeconds(RecargaSecs);
 					unasolavez = false;
 				}
 				// The yields run in order, so sideways pushes start only after the upward sequence
 				// has finished.
-				if (NorteoSur == flag)
+				if (NorteoSur)
 				{
 					yield return new WaitForSeconds(esperaSecs);
-					((Component)theCollision).rigidbody.AddForce(Vector3.forward * FuerzaNorteoSur);
+					theCollision.rigidbody.AddForce(Vector3.forward * FuerzaNorteoSur);
 					yield return new WaitForSeconds(2);
 				}
-				if (EsteOeste == flag)
+				if (EsteOeste)
 				{
 					yield return new WaitForSeconds(esperaSecs);
-					((Component)theCollision).rigidbody.AddForce(Vector3.right * FuerzaOesteoEste);
+					theCollision.rigidbody.AddForce(Vector3.right * FuerzaOesteoEste);
 					yield return new WaitForSeconds(2);
 				}
 			}
@@ -131,19 +130,19 @@ public class JumperTostadora : MonoBehaviour
 
 	public virtual IEnumerator OnTriggerExit(Collider theCollision)
 	{
-		if (((Component)theCollision).gameObject.tag != "Bolajuego")
+		if (theCollision.gameObject.tag != "Bolajuego")
 		{
 			yield break;
 		}
 		Dentro = false;
 		// The restore waits DevolverValoresEn, 2 s by default, after leaving.
 		yield return new WaitForSeconds(DevolverValoresEn);
-		((Component)theCollision).rigidbody.mass = masa;
+		theCollision.rigidbody.mass = masa;
 		BolaJuego.downPressureFactor3 = presion;
 		BolaJuego.velocidad = speed;
 		if (PlayerPrefs.GetString("Kanika_Seleccionada") == "Kanika_Examen_Fallido")
 		{
-			((Component)theCollision).rigidbody.mass = masa;
+			theCollision.rigidbody.mass = masa;
 			BolaJuego_Papel.downPressureFactor3 = presionpapel;
 			BolaJuego_Papel.velocidad = speed_papel;
 			Jumper_canyon.DisparoPapel = false;

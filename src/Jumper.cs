@@ -37,7 +37,7 @@ public class Jumper : MonoBehaviour
 
 	public GameObject SonidoJumper;
 
-	private bool p1;
+	private bool sonidoReproducido;
 
 	private bool saltando;
 
@@ -63,20 +63,19 @@ public class Jumper : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator OnTriggerEnter(Collider theCollision)
 	{
-		bool flag = true;
-		if (((Component)theCollision).gameObject.tag == "Bolajuego")
+		if (theCollision.gameObject.tag == "Bolajuego")
 		{
-			if (!p1)
+			if (!sonidoReproducido)
 			{
-				p1 = true;
-				GameObject o = (GameObject)UnityEngine.Object.Instantiate(SonidoJumper, ((Component)this).transform.position, ((Component)this).transform.rotation);
-				UnityEngine.Object.Destroy(o, 1.5f);
+				sonidoReproducido = true;
+				GameObject sonido = (GameObject)UnityEngine.Object.Instantiate(SonidoJumper, transform.position, transform.rotation);
+				UnityEngine.Object.Destroy(sonido, 1.5f);
 			}
 			// Mass, pressure and speed are captured on the first entry only, so later entries made
 			// while boosted don't overwrite them.
 			if (!unavez)
 			{
-				masa = ((Component)theCollision).rigidbody.mass;
+				masa = theCollision.rigidbody.mass;
 				// Pressure is read from factorpresion but restored into downPressureFactor3.
 				presion = BolaJuego.factorpresion;
 				presionpapel = BolaJuego_Papel.factorpresion;
@@ -88,7 +87,7 @@ public class Jumper : MonoBehaviour
 			{
 				saltando = true;
 				Debug.Log("Colision¡¡¡");
-				if (ArribaoAbajo == flag)
+				if (ArribaoAbajo)
 				{
 					// With this selection, paper shots stay on for Jumper_canyon and Bubble until
 					// exit clears them.
@@ -97,42 +96,42 @@ public class Jumper : MonoBehaviour
 						Jumper_canyon.DisparoPapel = true;
 						Bubble.DisparoPapel = true;
 					}
-					((Component)theCollision).rigidbody.mass = 0.8f;
+					theCollision.rigidbody.mass = 0.8f;
 					BolaJuego.downPressureFactor3 = 1f;
 					BolaJuego_Papel.downPressureFactor3 = 1f;
 					BolaJuego.velocidad = 750;
 					BolaJuego_Papel.velocidad = 750;
-					((Component)theCollision).rigidbody.AddForce(Vector3.up * FuerzaHaciaArribaoAbajo);
+					theCollision.rigidbody.AddForce(Vector3.up * FuerzaHaciaArribaoAbajo);
 				}
 				// The directions are not exclusive: each enabled flag adds its own force in the
 				// same entry.
-				if (NorteoSur == flag)
+				if (NorteoSur)
 				{
 					if (PlayerPrefs.GetString("Kanika_Seleccionada") == "Kanika_Examen_Fallido")
 					{
 						Jumper_canyon.DisparoPapel = true;
 						Bubble.DisparoPapel = true;
 					}
-					((Component)theCollision).rigidbody.mass = 0.8f;
+					theCollision.rigidbody.mass = 0.8f;
 					BolaJuego.downPressureFactor3 = 1f;
 					BolaJuego_Papel.downPressureFactor3 = 1f;
 					BolaJuego.velocidad = 750;
 					BolaJuego_Papel.velocidad = 750;
-					((Component)theCollision).rigidbody.AddForce(Vector3.forward * FuerzaNorteoSur);
+					theCollision.rigidbody.AddForce(Vector3.forward * FuerzaNorteoSur);
 				}
-				if (EsteOeste == flag)
+				if (EsteOeste)
 				{
 					if (PlayerPrefs.GetString("Kanika_Seleccionada") == "Kanika_Examen_Fallido")
 					{
 						Jumper_canyon.DisparoPapel = true;
 						Bubble.DisparoPapel = true;
 					}
-					((Component)theCollision).rigidbody.mass = 0.8f;
+					theCollision.rigidbody.mass = 0.8f;
 					BolaJuego.downPressureFactor3 = 1f;
 					BolaJuego_Papel.downPressureFactor3 = 1f;
 					BolaJuego.velocidad = 750;
 					BolaJuego_Papel.velocidad = 750;
-					((Component)theCollision).rigidbody.AddForce(Vector3.right * FuerzaOesteoEste);
+					theCollision.rigidbody.AddForce(Vector3.right * FuerzaOesteoEste);
 				}
 				yield return new WaitForSeconds(DevolverValoresEn);
 				saltando = false;
@@ -146,19 +145,19 @@ public class Jumper : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator OnTriggerExit(Collider theCollision)
 	{
-		if (((Component)theCollision).gameObject.tag != "Bolajuego")
+		if (theCollision.gameObject.tag != "Bolajuego")
 		{
 			yield break;
 		}
-		// Clearing p1 lets the sound play again on the next entry.
-		p1 = false;
+		// Clearing sonidoReproducido lets the sound play again on the next entry.
+		sonidoReproducido = false;
 		yield return new WaitForSeconds(DevolverValoresEn);
-		((Component)theCollision).rigidbody.mass = masa;
+		theCollision.rigidbody.mass = masa;
 		BolaJuego.downPressureFactor3 = presion;
 		BolaJuego.velocidad = speed;
 		if (PlayerPrefs.GetString("Kanika_Seleccionada") == "Kanika_Examen_Fallido")
 		{
-			((Component)theCollision).rigidbody.mass = masa;
+			theCollision.rigidbody.mass = masa;
 			BolaJuego_Papel.downPressureFactor3 = presionpapel;
 			BolaJuego_Papel.velocidad = speed_papel;
 			Jumper_canyon.DisparoPapel = false;

@@ -56,22 +56,21 @@ public class Jumper_Cubitos : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerStay(Collider theCollision)
 	{
-		bool flag = true;
-		if (((Component)theCollision).gameObject.tag == TagObjetoaEmpujar)
+		if (theCollision.gameObject.tag == TagObjetoaEmpujar)
 		{
 			Debug.Log("Cubito Dentro¡¡¡");
 			// The flags combine: each enabled one adds its own force.
-			if (ArribaoAbajo == flag)
+			if (ArribaoAbajo)
 			{
-				((Component)theCollision).rigidbody.AddForce(Vector3.up * FuerzaHaciaArribaoAbajo);
+				theCollision.rigidbody.AddForce(Vector3.up * FuerzaHaciaArribaoAbajo);
 			}
-			if (NorteoSur == flag)
+			if (NorteoSur)
 			{
-				((Component)theCollision).rigidbody.AddForce(Vector3.forward * FuerzaNorteoSur);
+				theCollision.rigidbody.AddForce(Vector3.forward * FuerzaNorteoSur);
 			}
-			if (EsteOeste == flag)
+			if (EsteOeste)
 			{
-				((Component)theCollision).rigidbody.AddForce(Vector3.right * FuerzaOesteoEste);
+				theCollision.rigidbody.AddForce(Vector3.right * FuerzaOesteoEste);
 			}
 		}
 	}

@@ -20,22 +20,21 @@ public class Magnet : MonoBehaviour
 	
 	public virtual void FixedUpdate()
 	{
-		Collider[] encontrados = null;
 		//Creamos una esfera recibiendo los campos de magnetismo en FieldPosition, extendiendose segun FieldRadious
-		encontrados = Physics.OverlapSphere((base.transform.position + FieldPosition), FieldRadius, MagnetLayer);
+		Collider[] encontrados = Physics.OverlapSphere((transform.position + FieldPosition), FieldRadius, MagnetLayer);
 		coli = encontrados;
-		Rigidbody ria;
-		foreach (Collider ua in encontrados)
+		Rigidbody cuerpo;
+		foreach (Collider colisionador in encontrados)
 		{
 			//Obtiene el rigidbody del objeto que ha entrado triggerado en la esfera del campo magnetico
-			ria = ua.rigidbody;
+			cuerpo = colisionador.rigidbody;
 			//Si el objeto no tiene rigidbody, pues no hace nada, ya que no se puede afectar
-			if (ria == null)
+			if (cuerpo == null)
 			{
 				continue;
 			}
 			//Si no... Aplica una fuerza en la direccion que tiene al objeto en FieldRadious
-			ria.AddExplosionForce((FieldForce * -1), (base.transform.position + FieldPosition), FieldRadius);
+			cuerpo.AddExplosionForce((FieldForce * -1), (transform.position + FieldPosition), FieldRadius);
 			//Fin de comprobaciones
 		}
 	}

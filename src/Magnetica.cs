@@ -41,8 +41,8 @@ public class Magnetica : MonoBehaviour
 		//Este era el script por el que se efectuaba el magnetismo para That Hell pirat Ship
 		//Se cambió en el trigger de la bola con Kanika
 		Physics.OverlapSphere(transform.position, blastRadius);
-		Vector3 vector3 = (transform.position - bolajuego.transform.position);
-		bolajuego.rigidbody.AddForce((vector3 / vector3.magnitude) * (blastForce * -1));
+		Vector3 direccion = (transform.position - bolajuego.transform.position);
+		bolajuego.rigidbody.AddForce((direccion / direccion.magnitude) * (blastForce * -1));
 	}
 	
 	/// <summary>

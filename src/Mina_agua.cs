@@ -40,28 +40,28 @@ public class Mina_agua : MonoBehaviour
 		// Only objects tagged "Cubito" set off the mine.
 		if (ObjetoViento.gameObject.tag == "Cubito")
 		{
-			GameObject atolondrado = (GameObject) Instantiate(Fx, transform.position, transform.rotation);
+			GameObject efecto = (GameObject) Instantiate(Fx, transform.position, transform.rotation);
 			// attachToMe hangs the effect and the sound on the raft, so they outlive the mine.
 			if (attachToMe)
-				atolondrado.transform.parent = balsa.transform;
-			Destroy(atolondrado.gameObject, DestruyemeEn);
+				efecto.transform.parent = balsa.transform;
+			Destroy(efecto.gameObject, DestruyemeEn);
 			// The mine goes almost at once and the raft after DestruyemeEn.
 			Destroy(mina, 0.1f);
 			Destroy(balsa, DestruyemeEn);
-			GameObject sesosPajaro = (GameObject) Instantiate(SonidoExplosion, transform.position, transform.rotation);
+			GameObject sonido = (GameObject) Instantiate(SonidoExplosion, transform.position, transform.rotation);
 			if (attachToMe)
-				sesosPajaro.transform.parent = balsa.transform;
-			Destroy(sesosPajaro.gameObject, DestruyemeEn);
+				sonido.transform.parent = balsa.transform;
+			Destroy(sonido.gameObject, DestruyemeEn);
 			distancia = Vector3.Distance(balsa.transform.position, ObjetoViento.transform.position);
 			// Distances below 1 are raised to 1, so the divisor is always at least 2.
 			if (!(distancia >= 1)) distancia = 1;
 			SuperficieObjeto = ObjetoViento.rigidbody.mass;
 			// Force = FuerzaExplosion / (1 + d²) × mass. With 100, d = 3 and mass 2 that is 100 /
 			// 10 × 2 = 20.
-			float insectoParado = (FuerzaExplosion / ((1 + (distancia * distancia)))) * SuperficieObjeto;
+			float fuerza = (FuerzaExplosion / ((1 + (distancia * distancia)))) * SuperficieObjeto;
 			// The push follows the raft's up axis, not the line from the mine to the object. This
 			// needs a Rigidbody on the object.
-			ObjetoViento.rigidbody.AddForce(balsa.transform.up * insectoParado);
+			ObjetoViento.rigidbody.AddForce(balsa.transform.up * fuerza);
 		}
 	}
 	

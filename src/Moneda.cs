@@ -47,16 +47,16 @@ public class Moneda : MonoBehaviour
 				//Ya te han cogido
 				UnaSolaVez = true;
 				//Crea el sonido
-				GameObject sesosPajaro = (GameObject) Instantiate(SonidoLingoteoro, transform.position, transform.rotation);
+				GameObject sonido = (GameObject) Instantiate(SonidoLingoteoro, transform.position, transform.rotation);
 				// attachToMe only chooses whether the sound and effect follow the coin.
 				if (attachToMe)
-					sesosPajaro.transform.parent = transform;
-				Destroy(sesosPajaro.gameObject, Destruyemeen);
+					sonido.transform.parent = transform;
+				Destroy(sonido.gameObject, Destruyemeen);
 				//Crea el efecto
-				GameObject atolondrado = (GameObject) Instantiate(EfectoLingoteoro, transform.position, transform.rotation);
+				GameObject efecto = (GameObject) Instantiate(EfectoLingoteoro, transform.position, transform.rotation);
 				if (attachToMe)
-					atolondrado.transform.parent = transform;
-				Destroy(atolondrado.gameObject, Destruyemeen);
+					efecto.transform.parent = transform;
+				Destroy(efecto.gameObject, Destruyemeen);
 				//Le avisamos a los scrpts que está el lingote cogido, por si tienen algo que ver con eso
 				OnLingoteoro = true;
 				//Destruye el lingote en el tiempo de Destruyemeen

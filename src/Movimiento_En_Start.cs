@@ -63,83 +63,70 @@ public class Movimiento_En_Start : MonoBehaviour
 	//Movimiento en el Start del objeto padre, no hay problema
 	public virtual IEnumerator Movimiento()
 	{
-		//Si no hago esto, unity me pone un error, lo juro xD
-		bool o = true;
-		System.Single da;
-		//Suma el tiempo real del movimiento
-		da = default(System.Single);
-		da = (TiempoDeRecorrido + Temporizador);
 		//Si termina la suma del temporizador, y el bool de MovimientoX es true y el bool de(si vamos a realizar un loop es true)
-		if (MovimientoX == o && Loop == o)
+		if (MovimientoX && Loop)
 		{
 			//Espera un tiempo que es gestionado por temporizador, aqui pongo un retraso, y luego pryecto el movimiento sobre el objeto... pues
 			//la función de aplicar movimiento es MoveTo, la coges con esa fuente
 			yield return new WaitForSeconds(Temporizador);
-			GameObject supergarfield = gameObject;
-			Boo.Lang.Hash garfield = new Boo.Lang.Hash();
-			garfield.Add("x", DestinoX);
-			garfield.Add("time", TiempoDeRecorrido);
-			garfield.Add("easeType", Curva);
+			Boo.Lang.Hash argumentosMovimiento = new Boo.Lang.Hash();
+			argumentosMovimiento.Add("x", DestinoX);
+			argumentosMovimiento.Add("time", TiempoDeRecorrido);
+			argumentosMovimiento.Add("easeType", Curva);
 			// Only the looping branch passes loopType. The other branch leaves it out, so the move
 			// runs once.
-			garfield.Add("loopType", TipoDeLoop);
-			garfield.Add("z", DestinoZ);
-			garfield.Add("y", DestinoY);
-			iTween.MoveTo(supergarfield, garfield);
+			argumentosMovimiento.Add("loopType", TipoDeLoop);
+			argumentosMovimiento.Add("z", DestinoZ);
+			argumentosMovimiento.Add("y", DestinoY);
+			iTween.MoveTo(gameObject, argumentosMovimiento);
 		}
 		//Igual que antes, pero no pongo loop
-		if (MovimientoX == o && !Loop)
+		if (MovimientoX && !Loop)
 		{
 			yield return new WaitForSeconds(Temporizador);
-			GameObject invencible = gameObject;
-			Boo.Lang.Hash tonyStark = new Boo.Lang.Hash();
-			tonyStark.Add("x", DestinoX);
-			tonyStark.Add("time", TiempoDeRecorrido);
-			tonyStark.Add("easeType", Curva);
-			tonyStark.Add("z", DestinoZ);
-			tonyStark.Add("y", DestinoY);
-			iTween.MoveTo(invencible, tonyStark);
+			Boo.Lang.Hash argumentosMovimiento = new Boo.Lang.Hash();
+			argumentosMovimiento.Add("x", DestinoX);
+			argumentosMovimiento.Add("time", TiempoDeRecorrido);
+			argumentosMovimiento.Add("easeType", Curva);
+			argumentosMovimiento.Add("z", DestinoZ);
+			argumentosMovimiento.Add("y", DestinoY);
+			iTween.MoveTo(gameObject, argumentosMovimiento);
 		}
 		//Igual que antes,, si quiero rotar, y quiero loop
-		if (RotacionX == o && LoopRotacion == o)
+		if (RotacionX && LoopRotacion)
 		{
 			if (!MovimientoX) yield return new WaitForSeconds(Temporizador);
-			GameObject hulk = gameObject;
-			Boo.Lang.Hash Hulk = new Boo.Lang.Hash();
-			Hulk.Add("x", DestinoRotacionX);
+			Boo.Lang.Hash argumentosRotacion = new Boo.Lang.Hash();
+			argumentosRotacion.Add("x", DestinoRotacionX);
 			// TiempoDeRotacion is an int, so rotation times are whole seconds.
-			Hulk.Add("time", TiempoDeRotacion);
-			Hulk.Add("easeType", CurvaRotacion);
-			Hulk.Add("loopType", RotacionDeLoop);
-			Hulk.Add("y", DestinoRotacionY);
-			Hulk.Add("z", DestinoRotacionZ);
-			iTween.RotateTo(hulk, Hulk);
+			argumentosRotacion.Add("time", TiempoDeRotacion);
+			argumentosRotacion.Add("easeType", CurvaRotacion);
+			argumentosRotacion.Add("loopType", RotacionDeLoop);
+			argumentosRotacion.Add("y", DestinoRotacionY);
+			argumentosRotacion.Add("z", DestinoRotacionZ);
+			iTween.RotateTo(gameObject, argumentosRotacion);
 		}
 		//Igual que antes, pero no hay loop =)
-		if (RotacionX == o && !LoopRotacion)
+		if (RotacionX && !LoopRotacion)
 		{
 			if (!MovimientoX) yield return new WaitForSeconds(Temporizador);
-			GameObject rescueHulk = gameObject;
-			Boo.Lang.Hash lowHulk = new Boo.Lang.Hash();
-			lowHulk.Add("x", DestinoRotacionX);
-			lowHulk.Add("time", TiempoDeRotacion);
-			lowHulk.Add("easeType", CurvaRotacion);
-			lowHulk.Add("y", DestinoRotacionY);
-			lowHulk.Add("z", DestinoRotacionZ);
-			iTween.RotateTo(rescueHulk, lowHulk);
+			Boo.Lang.Hash argumentosRotacion = new Boo.Lang.Hash();
+			argumentosRotacion.Add("x", DestinoRotacionX);
+			argumentosRotacion.Add("time", TiempoDeRotacion);
+			argumentosRotacion.Add("easeType", CurvaRotacion);
+			argumentosRotacion.Add("y", DestinoRotacionY);
+			argumentosRotacion.Add("z", DestinoRotacionZ);
+			iTween.RotateTo(gameObject, argumentosRotacion);
 		}
 	}
 	public virtual IEnumerator mata()
 	{
-		bool o = true;
-		System.Single da;
-		da = default(System.Single);
-		da = (TiempoDeRecorrido + Temporizador);
-		if (MatarObjeto == o)
+		float tiempoTotal = (TiempoDeRecorrido + Temporizador);
+		if (MatarObjeto)
 		{
 			// Fires when the first move ends. With Temporizador 1 and TiempoDeRecorrido 2 that is
 			// 3 s after Start.
-			yield return new WaitForSeconds(da);
+			yield return new WaitForSeconds(tiempoTotal);
 			// Tocando is only cleared when Dentro is false.
 			if (!RuedaDentadaFantasma.Dentro) RuedaDentadaFantasma.Tocando = false;
 			Destroy(ObjetoMatar, 0.5f);
@@ -147,13 +134,10 @@ public class Movimiento_En_Start : MonoBehaviour
 	}
 	public virtual IEnumerator invoca()
 	{
-		bool o = true;
-		System.Single da;
-		da = default(System.Single);
-		da = (TiempoDeRecorrido + Temporizador);
-		if (LLamarObjeto == o)
+		float tiempoTotal = (TiempoDeRecorrido + Temporizador);
+		if (LLamarObjeto)
 		{
-			yield return new WaitForSeconds(da);
+			yield return new WaitForSeconds(tiempoTotal);
 			// InvocarObjeto is a path under a Resources folder. The prefab is created at its own
 			// saved position.
 			objeto = (GameObject) Instantiate(Resources.Load(InvocarObjeto, typeof(GameObject)));

@@ -19,7 +19,7 @@ public class Movimiento_Objecto2 : MonoBehaviour
 	public GameObject SonidoMartillo;
 	public bool attachToMe = true;
 	public bool Invertido = false;
-	public Int32 TiempoDeRotacion = 0;
+	public int TiempoDeRotacion = 0;
 	public bool RotacionX = false;
 	public float DestinoRotacionX = 0;
 	public float DestinoRotacionY = 0;
@@ -38,54 +38,49 @@ public class Movimiento_Objecto2 : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool o = true;
-		if (MovimientoX == o && Loop == o)
+		if (MovimientoX && Loop)
 		{
-			GameObject supergarfield = gameObject;
-			Boo.Lang.Hash garfield = new Boo.Lang.Hash();
-			garfield.Add("x", DestinoX);
-			garfield.Add("time", TiempoDeRecorrido);
-			garfield.Add("easeType", Curva);
-			garfield.Add("loopType", TipoDeLoop);
-			garfield.Add("z", DestinoZ);
-			garfield.Add("y", DestinoY);
-			iTween.MoveTo(supergarfield, garfield);
+			Boo.Lang.Hash argumentosMovimiento = new Boo.Lang.Hash();
+			argumentosMovimiento.Add("x", DestinoX);
+			argumentosMovimiento.Add("time", TiempoDeRecorrido);
+			argumentosMovimiento.Add("easeType", Curva);
+			argumentosMovimiento.Add("loopType", TipoDeLoop);
+			argumentosMovimiento.Add("z", DestinoZ);
+			argumentosMovimiento.Add("y", DestinoY);
+			iTween.MoveTo(gameObject, argumentosMovimiento);
 			// The hammer sound only runs with the looping movement.
 			StartCoroutine_Auto(martillo());
 		}
-		if (MovimientoX == o && !Loop)
+		if (MovimientoX && !Loop)
 		{
-			GameObject invencible = gameObject;
-			Boo.Lang.Hash tonyStark = new Boo.Lang.Hash();
-			tonyStark.Add("x", DestinoX);
-			tonyStark.Add("time", TiempoDeRecorrido);
-			tonyStark.Add("easeType", Curva);
-			tonyStark.Add("z", DestinoZ);
-			tonyStark.Add("y", DestinoY);
-			iTween.MoveTo(invencible, tonyStark);
+			Boo.Lang.Hash argumentosMovimiento = new Boo.Lang.Hash();
+			argumentosMovimiento.Add("x", DestinoX);
+			argumentosMovimiento.Add("time", TiempoDeRecorrido);
+			argumentosMovimiento.Add("easeType", Curva);
+			argumentosMovimiento.Add("z", DestinoZ);
+			argumentosMovimiento.Add("y", DestinoY);
+			iTween.MoveTo(gameObject, argumentosMovimiento);
 		}
-		if (RotacionX == o && LoopRotacion == o)
+		if (RotacionX && LoopRotacion)
 		{
-			GameObject hulk = gameObject;
-			Boo.Lang.Hash Hulk = new Boo.Lang.Hash();
-			Hulk.Add("x", DestinoRotacionX);
-			Hulk.Add("time", TiempoDeRotacion);
-			Hulk.Add("easeType", CurvaRotacion);
-			Hulk.Add("loopType", RotacionDeLoop);
-			Hulk.Add("y", DestinoRotacionY);
-			Hulk.Add("z", DestinoRotacionZ);
-			iTween.RotateTo(hulk, Hulk);
+			Boo.Lang.Hash argumentosRotacion = new Boo.Lang.Hash();
+			argumentosRotacion.Add("x", DestinoRotacionX);
+			argumentosRotacion.Add("time", TiempoDeRotacion);
+			argumentosRotacion.Add("easeType", CurvaRotacion);
+			argumentosRotacion.Add("loopType", RotacionDeLoop);
+			argumentosRotacion.Add("y", DestinoRotacionY);
+			argumentosRotacion.Add("z", DestinoRotacionZ);
+			iTween.RotateTo(gameObject, argumentosRotacion);
 		}
-		if (RotacionX == o && !LoopRotacion)
+		if (RotacionX && !LoopRotacion)
 		{
-			GameObject rescueHulk = gameObject;
-			Boo.Lang.Hash lowHulk = new Boo.Lang.Hash();
-			lowHulk.Add("x", DestinoRotacionX);
-			lowHulk.Add("time", TiempoDeRotacion);
-			lowHulk.Add("easeType", CurvaRotacion);
-			lowHulk.Add("y", DestinoRotacionY);
-			lowHulk.Add("z", DestinoRotacionZ);
-			iTween.RotateTo(rescueHulk, lowHulk);
+			Boo.Lang.Hash argumentosRotacion = new Boo.Lang.Hash();
+			argumentosRotacion.Add("x", DestinoRotacionX);
+			argumentosRotacion.Add("time", TiempoDeRotacion);
+			argumentosRotacion.Add("easeType", CurvaRotacion);
+			argumentosRotacion.Add("y", DestinoRotacionY);
+			argumentosRotacion.Add("z", DestinoRotacionZ);
+			iTween.RotateTo(gameObject, argumentosRotacion);
 		}
 	}
 	//Martillea con el sonido, puedes quitarlo de Movimiento_En_Start y colocarlo aqui
@@ -98,9 +93,8 @@ public class Movimiento_Objecto2 : MonoBehaviour
 	{
 		//Mira si invierte... Martilleo aproximado de Prisma.
 		//Si está invertido espera 2 segundos y martillea en los 4 segundos
-		bool o = true;
 		//Invertido
-		if (Martillo == o && !once && Invertido == o)
+		if (Martillo && !once && Invertido)
 		{
 			// once is set before the first yield so the coroutines started on later frames exit
 			// straight away.
@@ -108,11 +102,11 @@ public class Movimiento_Objecto2 : MonoBehaviour
 			// The first inverted hammer comes 2×T − 0.5 s after the start. With T = 2 that is 3.5
 			// s.
 			yield return new WaitForSeconds((TiempoDeRecorrido + TiempoDeRecorrido) - 0.5f);
-			GameObject sesosPajaro = (GameObject) Instantiate(SonidoMartillo, transform.position, transform.rotation);
+			GameObject sonido = (GameObject) Instantiate(SonidoMartillo, transform.position, transform.rotation);
 			if (attachToMe)
-				sesosPajaro.transform.parent = transform;
+				sonido.transform.parent = transform;
 			// Each hammer sound object lives 1 s.
-			Destroy(sesosPajaro.gameObject, 1);
+			Destroy(sonido.gameObject, 1);
 			yield return new WaitForSeconds(TiempoDeRecorrido);
 			yield return new WaitForSeconds(0.5f);
 			once = false;
@@ -121,16 +115,16 @@ public class Movimiento_Objecto2 : MonoBehaviour
 			Invertido = false;
 		}
 		//No invertido
-		if (Martillo == o && !once && !Invertido)
+		if (Martillo && !once && !Invertido)
 		{
 			once = true;
 			// The hammer sounds T − 0.5 s in, and once is released at 2T. That gives one hammer
 			// every 2T seconds, about 4 s for T = 2.
 			yield return new WaitForSeconds(TiempoDeRecorrido - 0.5f);
-			GameObject sesosPajaro = (GameObject) Instantiate(SonidoMartillo, transform.position, transform.rotation);
+			GameObject sonido = (GameObject) Instantiate(SonidoMartillo, transform.position, transform.rotation);
 			if (attachToMe)
-				sesosPajaro.transform.parent = transform;
-			Destroy(sesosPajaro.gameObject, 1);
+				sonido.transform.parent = transform;
+			Destroy(sonido.gameObject, 1);
 			yield return new WaitForSeconds(TiempoDeRecorrido);
 			yield return new WaitForSeconds(0.5f);
 			once = false;

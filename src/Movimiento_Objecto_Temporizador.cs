@@ -58,32 +58,31 @@ public class Movimiento_Objecto_Temporizador : MonoBehaviour
 
 	public virtual IEnumerator Movimiento()
 	{
-		bool flag = true;
 		// With both move and rotation enabled, the rotation starts together with the move.
-		if (MovimientoX == flag && Loop == flag)
+		if (MovimientoX && Loop)
 		{
 			yield return new WaitForSeconds(Temporizador);
-			Hashtable hashtable = iTween.Hash("x", DestinoX, "time", TiempoDeRecorrido, "easeType", Curva, "loopType", TipoDeLoop, "z", DestinoZ, "y", DestinoY);
-			iTween.MoveTo(gameObject, hashtable);
+			Hashtable argumentosMovimiento = iTween.Hash("x", DestinoX, "time", TiempoDeRecorrido, "easeType", Curva, "loopType", TipoDeLoop, "z", DestinoZ, "y", DestinoY);
+			iTween.MoveTo(gameObject, argumentosMovimiento);
 		}
-		if (MovimientoX == flag && !Loop)
+		if (MovimientoX && !Loop)
 		{
 			yield return new WaitForSeconds(Temporizador);
-			Hashtable hashtable2 = iTween.Hash("x", DestinoX, "time", TiempoDeRecorrido, "easeType", Curva, "z", DestinoZ, "y", DestinoY);
-			iTween.MoveTo(gameObject, hashtable2);
+			Hashtable argumentosMovimiento = iTween.Hash("x", DestinoX, "time", TiempoDeRecorrido, "easeType", Curva, "z", DestinoZ, "y", DestinoY);
+			iTween.MoveTo(gameObject, argumentosMovimiento);
 		}
-		if (RotacionX == flag && LoopRotacion == flag)
+		if (RotacionX && LoopRotacion)
 		{
 			// The rotation targets are absolute angles in degrees, because RotateTo is used here.
 			if (!MovimientoX) yield return new WaitForSeconds(Temporizador);
-			Hashtable hashtable3 = iTween.Hash("x", DestinoRotacionX, "time", TiempoDeRotacion, "easeType", CurvaRotacion, "loopType", RotacionDeLoop, "y", DestinoRotacionY, "z", DestinoRotacionZ);
-			iTween.RotateTo(gameObject, hashtable3);
+			Hashtable argumentosRotacion = iTween.Hash("x", DestinoRotacionX, "time", TiempoDeRotacion, "easeType", CurvaRotacion, "loopType", RotacionDeLoop, "y", DestinoRotacionY, "z", DestinoRotacionZ);
+			iTween.RotateTo(gameObject, argumentosRotacion);
 		}
-		if (RotacionX == flag && !LoopRotacion)
+		if (RotacionX && !LoopRotacion)
 		{
 			if (!MovimientoX) yield return new WaitForSeconds(Temporizador);
-			Hashtable hashtable4 = iTween.Hash("x", DestinoRotacionX, "time", TiempoDeRotacion, "easeType", CurvaRotacion, "y", DestinoRotacionY, "z", DestinoRotacionZ);
-			iTween.RotateTo(gameObject, hashtable4);
+			Hashtable argumentosRotacion = iTween.Hash("x", DestinoRotacionX, "time", TiempoDeRotacion, "easeType", CurvaRotacion, "y", DestinoRotacionY, "z", DestinoRotacionZ);
+			iTween.RotateTo(gameObject, argumentosRotacion);
 		}
 	}
 }

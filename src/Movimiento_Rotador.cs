@@ -38,18 +38,17 @@ public class Movimiento_Rotador : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		bool flag = true;
 		// Only the loopType key differs between the two branches, and without it iTween plays the
 		// tween once.
-		if (RotacionX == flag && LoopRotacion == flag)
+		if (RotacionX && LoopRotacion)
 		{
-			Hashtable hashtable = iTween.Hash("x", DestinoRotacionX, "time", TiempoDeRotacion, "easeType", CurvaRotacion, "loopType", RotacionDeLoop, "y", DestinoRotacionY, "z", DestinoRotacionZ);
-			iTween.RotateAdd(gameObject, hashtable);
+			Hashtable argumentosRotacion = iTween.Hash("x", DestinoRotacionX, "time", TiempoDeRotacion, "easeType", CurvaRotacion, "loopType", RotacionDeLoop, "y", DestinoRotacionY, "z", DestinoRotacionZ);
+			iTween.RotateAdd(gameObject, argumentosRotacion);
 		}
-		if (RotacionX == flag && !LoopRotacion)
+		if (RotacionX && !LoopRotacion)
 		{
-			Hashtable hashtable2 = iTween.Hash("x", DestinoRotacionX, "time", TiempoDeRotacion, "easeType", CurvaRotacion, "y", DestinoRotacionY, "z", DestinoRotacionZ);
-			iTween.RotateAdd(gameObject, hashtable2);
+			Hashtable argumentosRotacion = iTween.Hash("x", DestinoRotacionX, "time", TiempoDeRotacion, "easeType", CurvaRotacion, "y", DestinoRotacionY, "z", DestinoRotacionZ);
+			iTween.RotateAdd(gameObject, argumentosRotacion);
 		}
 	}
 }

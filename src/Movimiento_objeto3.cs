@@ -75,26 +75,25 @@ public class Movimiento_objeto3 : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (MovimientoX == flag && Loop == flag)
+		if (MovimientoX && Loop)
 		{
-			Hashtable hashtable = iTween.Hash("x", DestinoX, "time", TiempoDeRecorrido, "easeType", Curva, "loopType", TipoDeLoop, "z", DestinoZ, "y", DestinoY);
-			iTween.MoveTo(gameObject, hashtable);
+			Hashtable argumentosMovimiento = iTween.Hash("x", DestinoX, "time", TiempoDeRecorrido, "easeType", Curva, "loopType", TipoDeLoop, "z", DestinoZ, "y", DestinoY);
+			iTween.MoveTo(gameObject, argumentosMovimiento);
 		}
-		if (MovimientoX == flag && !Loop)
+		if (MovimientoX && !Loop)
 		{
-			Hashtable hashtable2 = iTween.Hash("x", DestinoX, "time", TiempoDeRecorrido, "easeType", Curva, "z", DestinoZ, "y", DestinoY);
-			iTween.MoveTo(gameObject, hashtable2);
+			Hashtable argumentosMovimiento = iTween.Hash("x", DestinoX, "time", TiempoDeRecorrido, "easeType", Curva, "z", DestinoZ, "y", DestinoY);
+			iTween.MoveTo(gameObject, argumentosMovimiento);
 		}
-		if (RotacionX == flag && LoopRotacion == flag)
+		if (RotacionX && LoopRotacion)
 		{
-			Hashtable hashtable3 = iTween.Hash("x", DestinoRotacionX, "time", TiempoDeRotacion, "easeType", CurvaRotacion, "loopType", RotacionDeLoop, "y", DestinoRotacionY, "z", DestinoRotacionZ);
-			iTween.RotateTo(gameObject, hashtable3);
+			Hashtable argumentosRotacion = iTween.Hash("x", DestinoRotacionX, "time", TiempoDeRotacion, "easeType", CurvaRotacion, "loopType", RotacionDeLoop, "y", DestinoRotacionY, "z", DestinoRotacionZ);
+			iTween.RotateTo(gameObject, argumentosRotacion);
 		}
-		if (RotacionX == flag && !LoopRotacion)
+		if (RotacionX && !LoopRotacion)
 		{
-			Hashtable hashtable4 = iTween.Hash("x", DestinoRotacionX, "time", TiempoDeRotacion, "easeType", CurvaRotacion, "y", DestinoRotacionY, "z", DestinoRotacionZ);
-			iTween.RotateTo(gameObject, hashtable4);
+			Hashtable argumentosRotacion = iTween.Hash("x", DestinoRotacionX, "time", TiempoDeRotacion, "easeType", CurvaRotacion, "y", DestinoRotacionY, "z", DestinoRotacionZ);
+			iTween.RotateTo(gameObject, argumentosRotacion);
 		}
 	}
 
@@ -103,9 +102,8 @@ public class Movimiento_objeto3 : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator esperaunpoco()
 	{
-		bool flag = true;
 		yield return new WaitForSeconds(1.2f);
-		if (ApagarScript == flag)
+		if (ApagarScript)
 		{
 			Destroy(ObjetoMatar);
 			// Resources.Load needs the path relative to a Resources folder with no extension. If

@@ -132,21 +132,20 @@ public class Movimiento_objeto_por_fases : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		bool flag = true;
 		Parte1();
-		if (SegundaParte == flag)
+		if (SegundaParte)
 		{
 			StartCoroutine(Parte2());
 		}
-		if (TerceraParte == flag)
+		if (TerceraParte)
 		{
 			StartCoroutine(Parte3());
 		}
-		if (MatarObjeto == flag)
+		if (MatarObjeto)
 		{
 			StartCoroutine(mata());
 		}
-		if (LLamarObjeto == flag)
+		if (LLamarObjeto)
 		{
 			StartCoroutine(invoca());
 		}
@@ -154,26 +153,25 @@ public class Movimiento_objeto_por_fases : MonoBehaviour
 
 	public virtual void Parte1()
 	{
-		bool flag = true;
-		if (MovimientoX == flag && Loop == flag)
+		if (MovimientoX && Loop)
 		{
-			Hashtable hashtable = iTween.Hash("x", DestinoX, "time", TiempoDeRecorrido, "easeType", Curva, "loopType", TipoDeLoop, "z", DestinoZ, "y", DestinoY);
-			iTween.MoveTo(gameObject, hashtable);
+			Hashtable argumentosMovimiento = iTween.Hash("x", DestinoX, "time", TiempoDeRecorrido, "easeType", Curva, "loopType", TipoDeLoop, "z", DestinoZ, "y", DestinoY);
+			iTween.MoveTo(gameObject, argumentosMovimiento);
 		}
-		if (MovimientoX == flag && !Loop)
+		if (MovimientoX && !Loop)
 		{
-			Hashtable hashtable2 = iTween.Hash("x", DestinoX, "time", TiempoDeRecorrido, "easeType", Curva, "z", DestinoZ, "y", DestinoY);
-			iTween.MoveTo(gameObject, hashtable2);
+			Hashtable argumentosMovimiento = iTween.Hash("x", DestinoX, "time", TiempoDeRecorrido, "easeType", Curva, "z", DestinoZ, "y", DestinoY);
+			iTween.MoveTo(gameObject, argumentosMovimiento);
 		}
-		if (RotacionX == flag && LoopRotacion == flag)
+		if (RotacionX && LoopRotacion)
 		{
-			Hashtable hashtable3 = iTween.Hash("x", DestinoRotacionX, "time", TiempoDeRotacion, "easeType", CurvaRotacion, "loopType", RotacionDeLoop, "y", DestinoRotacionY, "z", DestinoRotacionZ);
-			iTween.RotateTo(gameObject, hashtable3);
+			Hashtable argumentosRotacion = iTween.Hash("x", DestinoRotacionX, "time", TiempoDeRotacion, "easeType", CurvaRotacion, "loopType", RotacionDeLoop, "y", DestinoRotacionY, "z", DestinoRotacionZ);
+			iTween.RotateTo(gameObject, argumentosRotacion);
 		}
-		if (RotacionX == flag && !LoopRotacion)
+		if (RotacionX && !LoopRotacion)
 		{
-			Hashtable hashtable4 = iTween.Hash("x", DestinoRotacionX, "time", TiempoDeRotacion, "easeType", CurvaRotacion, "y", DestinoRotacionY, "z", DestinoRotacionZ);
-			iTween.RotateTo(gameObject, hashtable4);
+			Hashtable argumentosRotacion = iTween.Hash("x", DestinoRotacionX, "time", TiempoDeRotacion, "easeType", CurvaRotacion, "y", DestinoRotacionY, "z", DestinoRotacionZ);
+			iTween.RotateTo(gameObject, argumentosRotacion);
 		}
 	}
 
@@ -183,31 +181,30 @@ public class Movimiento_objeto_por_fases : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Parte2()
 	{
-		bool flag = true;
 		// With both move and rotation enabled, the rotation starts together with the move.
-		if (MovimientoXB == flag && LoopB == flag)
+		if (MovimientoXB && LoopB)
 		{
 			yield return new WaitForSeconds(TiempoDeRecorrido);
-			Hashtable hashtable = iTween.Hash("x", DestinoXB, "time", TiempoDeRecorridoB, "easeType", CurvaB, "loopType", TipoDeLoopB, "z", DestinoZB, "y", DestinoYB);
-			iTween.MoveTo(gameObject, hashtable);
+			Hashtable argumentosMovimiento = iTween.Hash("x", DestinoXB, "time", TiempoDeRecorridoB, "easeType", CurvaB, "loopType", TipoDeLoopB, "z", DestinoZB, "y", DestinoYB);
+			iTween.MoveTo(gameObject, argumentosMovimiento);
 		}
-		if (MovimientoXB == flag && !LoopB)
+		if (MovimientoXB && !LoopB)
 		{
 			yield return new WaitForSeconds(TiempoDeRecorrido);
-			Hashtable hashtable2 = iTween.Hash("x", DestinoXB, "time", TiempoDeRecorridoB, "easeType", CurvaB, "z", DestinoZB, "y", DestinoYB);
-			iTween.MoveTo(gameObject, hashtable2);
+			Hashtable argumentosMovimiento = iTween.Hash("x", DestinoXB, "time", TiempoDeRecorridoB, "easeType", CurvaB, "z", DestinoZB, "y", DestinoYB);
+			iTween.MoveTo(gameObject, argumentosMovimiento);
 		}
-		if (RotacionXB == flag && LoopRotacionB == flag)
+		if (RotacionXB && LoopRotacionB)
 		{
 			if (!MovimientoXB) yield return new WaitForSeconds(TiempoDeRecorrido);
-			Hashtable hashtable3 = iTween.Hash("x", DestinoRotacionXB, "time", TiempoDeRotacionB, "easeType", CurvaRotacionB, "loopType", RotacionDeLoopB, "y", DestinoRotacionYB, "z", DestinoRotacionZB);
-			iTween.RotateTo(gameObject, hashtable3);
+			Hashtable argumentosRotacion = iTween.Hash("x", DestinoRotacionXB, "time", TiempoDeRotacionB, "easeType", CurvaRotacionB, "loopType", RotacionDeLoopB, "y", DestinoRotacionYB, "z", DestinoRotacionZB);
+			iTween.RotateTo(gameObject, argumentosRotacion);
 		}
-		if (RotacionXB == flag && !LoopRotacionB)
+		if (RotacionXB && !LoopRotacionB)
 		{
 			if (!MovimientoXB) yield return new WaitForSeconds(TiempoDeRecorrido);
-			Hashtable hashtable4 = iTween.Hash("x", DestinoRotacionXB, "time", TiempoDeRotacionB, "easeType", CurvaRotacionB, "y", DestinoRotacionYB, "z", DestinoRotacionZB);
-			iTween.RotateTo(gameObject, hashtable4);
+			Hashtable argumentosRotacion = iTween.Hash("x", DestinoRotacionXB, "time", TiempoDeRotacionB, "easeType", CurvaRotacionB, "y", DestinoRotacionYB, "z", DestinoRotacionZB);
+			iTween.RotateTo(gameObject, argumentosRotacion);
 		}
 	}
 
@@ -217,32 +214,30 @@ public class Movimiento_objeto_por_fases : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Parte3()
 	{
-		bool flag = true;
-		float recorrido3 = default(float);
-		recorrido3 = TiempoDeRecorrido + TiempoDeRecorridoB;
-		if (MovimientoXC == flag && LoopC == flag)
+		float recorrido3 = TiempoDeRecorrido + TiempoDeRecorridoB;
+		if (MovimientoXC && LoopC)
 		{
 			yield return new WaitForSeconds(recorrido3);
-			Hashtable hashtable = iTween.Hash("x", DestinoXC, "time", TiempoDeRecorridoC, "easeType", CurvaC, "loopType", TipoDeLoopC, "z", DestinoZC, "y", DestinoYC);
-			iTween.MoveTo(gameObject, hashtable);
+			Hashtable argumentosMovimiento = iTween.Hash("x", DestinoXC, "time", TiempoDeRecorridoC, "easeType", CurvaC, "loopType", TipoDeLoopC, "z", DestinoZC, "y", DestinoYC);
+			iTween.MoveTo(gameObject, argumentosMovimiento);
 		}
-		if (MovimientoXC == flag && !LoopC)
+		if (MovimientoXC && !LoopC)
 		{
 			yield return new WaitForSeconds(recorrido3);
-			Hashtable hashtable2 = iTween.Hash("x", DestinoXC, "time", TiempoDeRecorridoC, "easeType", CurvaC, "z", DestinoZC, "y", DestinoYC);
-			iTween.MoveTo(gameObject, hashtable2);
+			Hashtable argumentosMovimiento = iTween.Hash("x", DestinoXC, "time", TiempoDeRecorridoC, "easeType", CurvaC, "z", DestinoZC, "y", DestinoYC);
+			iTween.MoveTo(gameObject, argumentosMovimiento);
 		}
-		if (RotacionXC == flag && LoopRotacionC == flag)
+		if (RotacionXC && LoopRotacionC)
 		{
 			if (!MovimientoXC) yield return new WaitForSeconds(recorrido3);
-			Hashtable hashtable3 = iTween.Hash("x", DestinoRotacionXC, "time", TiempoDeRotacionC, "easeType", CurvaRotacionC, "loopType", RotacionDeLoopC, "y", DestinoRotacionYC, "z", DestinoRotacionZC);
-			iTween.RotateTo(gameObject, hashtable3);
+			Hashtable argumentosRotacion = iTween.Hash("x", DestinoRotacionXC, "time", TiempoDeRotacionC, "easeType", CurvaRotacionC, "loopType", RotacionDeLoopC, "y", DestinoRotacionYC, "z", DestinoRotacionZC);
+			iTween.RotateTo(gameObject, argumentosRotacion);
 		}
-		if (RotacionXC == flag && !LoopRotacionC)
+		if (RotacionXC && !LoopRotacionC)
 		{
 			if (!MovimientoXC) yield return new WaitForSeconds(recorrido3);
-			Hashtable hashtable4 = iTween.Hash("x", DestinoRotacionXC, "time", TiempoDeRotacionC, "easeType", CurvaRotacionC, "y", DestinoRotacionYC, "z", DestinoRotacionZC);
-			iTween.RotateTo(gameObject, hashtable4);
+			Hashtable argumentosRotacion = iTween.Hash("x", DestinoRotacionXC, "time", TiempoDeRotacionC, "easeType", CurvaRotacionC, "y", DestinoRotacionYC, "z", DestinoRotacionZC);
+			iTween.RotateTo(gameObject, argumentosRotacion);
 		}
 	}
 
@@ -252,13 +247,8 @@ public class Movimiento_objeto_por_fases : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator mata()
 	{
-		bool flag = true;
-		float recorridomata = default(float);
-		float recorridomataX = default(float);
-		recorridomata = TiempoDeRecorrido + TiempoDeRecorridoB + TiempoDeRecorridoC;
-		// recorridomataX is computed here but never read.
-		recorridomataX = recorridomata + 0.2f;
-		if (MatarObjeto == flag)
+		float recorridomata = TiempoDeRecorrido + TiempoDeRecorridoB + TiempoDeRecorridoC;
+		if (MatarObjeto)
 		{
 			// If a phase loops, its tween is still running at this point, because the delay counts
 			// only one pass of each phase.
@@ -274,12 +264,8 @@ public class Movimiento_objeto_por_fases : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator invoca()
 	{
-		bool flag = true;
-		float recorridomata = default(float);
-		float recorridomataX = default(float);
-		recorridomata = TiempoDeRecorrido + TiempoDeRecorridoB + TiempoDeRecorridoC;
-		recorridomataX = recorridomata + 0.2f;
-		if (LLamarObjeto == flag)
+		float recorridomata = TiempoDeRecorrido + TiempoDeRecorridoB + TiempoDeRecorridoC;
+		if (LLamarObjeto)
 		{
 			yield return new WaitForSeconds(recorridomata);
 			// Only the most recent instance is kept in objeto, and it stays null if InvocarObjeto

@@ -62,10 +62,8 @@ public class Movimineto_Objeto : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool check = true;
-		if (MovimientoX == check && Loop == check)
+		if (MovimientoX && Loop)
 		{
-			GameObject gameObject = base.gameObject;
 			Hash args = new Hash();
 			args.Add("x", DestinoX);
 			// TiempoDeRecorrido is an int, so the inspector can only set whole seconds, e.g. 2
@@ -75,112 +73,101 @@ public class Movimineto_Objeto : MonoBehaviour
 			args.Add("loopType", TipoDeLoop);
 			iTween.MoveTo(gameObject, args);
 		}
-		if (MovimientoX == check && Loop == false)
+		if (MovimientoX && Loop == false)
 		{
-			GameObject gameObject2 = base.gameObject;
 			Hash args = new Hash();
 			args.Add("x", DestinoX);
 			args.Add("time", TiempoDeRecorrido);
 			args.Add("easeType", Curva);
-			iTween.MoveTo(gameObject2, args);
+			iTween.MoveTo(gameObject, args);
 		}
-		if (MovimientoY == check && Loop == check)
+		if (MovimientoY && Loop)
 		{
-			GameObject gameObject3 = base.gameObject;
 			Hash args = new Hash();
 			args.Add("y", DestinoY);
 			args.Add("time", TiempoDeRecorrido);
 			args.Add("easeType", Curva);
 			args.Add("loopType", TipoDeLoop);
-			iTween.MoveTo(gameObject3, args);
+			iTween.MoveTo(gameObject, args);
 		}
-		if (MovimientoY == check && Loop == false)
+		if (MovimientoY && Loop == false)
 		{
-			GameObject gameObject4 = base.gameObject;
 			Hash args = new Hash();
 			args.Add("y", DestinoY);
 			args.Add("time", TiempoDeRecorrido);
 			args.Add("easeType", Curva);
-			iTween.MoveTo(gameObject4, args);
+			iTween.MoveTo(gameObject, args);
 		}
-		if (MovimientoZ == check && Loop == check)
+		if (MovimientoZ && Loop)
 		{
-			GameObject gameObject5 = base.gameObject;
 			Hash args = new Hash();
 			args.Add("z", DestinoZ);
 			args.Add("time", TiempoDeRecorrido);
 			args.Add("easeType", Curva);
 			args.Add("loopType", TipoDeLoop);
-			iTween.MoveTo(gameObject5, args);
+			iTween.MoveTo(gameObject, args);
 		}
-		if (MovimientoZ == check && Loop == false)
+		if (MovimientoZ && Loop == false)
 		{
-			GameObject gameObject6 = base.gameObject;
 			Hash args = new Hash();
 			args.Add("z", DestinoZ);
 			args.Add("time", TiempoDeRecorrido);
 			args.Add("easeType", Curva);
-			iTween.MoveTo(gameObject6, args);
+			iTween.MoveTo(gameObject, args);
 		}
 		// Rotation targets are passed to iTween.RotateTo in degrees and are separate from the
 		// movement targets, with their own time, curve and loop type.
-		if (RotacionX == check && LoopRotacion == check)
+		if (RotacionX && LoopRotacion)
 		{
-			GameObject gameObject7 = base.gameObject;
 			Hash args = new Hash();
 			args.Add("x", DestinoRotacionX);
 			// TiempoDeRotacion is also an int, so rotation durations are whole seconds.
 			args.Add("time", TiempoDeRotacion);
 			args.Add("easeType", CurvaRotacion);
 			args.Add("loopType", RotacionDeLoop);
-			iTween.RotateTo(gameObject7, args);
+			iTween.RotateTo(gameObject, args);
 		}
-		if (RotacionX == check && LoopRotacion == false)
+		if (RotacionX && LoopRotacion == false)
 		{
-			GameObject gameObject8 = base.gameObject;
 			Hash args = new Hash();
 			args.Add("x", DestinoRotacionX);
 			args.Add("time", TiempoDeRotacion);
 			args.Add("easeType", CurvaRotacion);
-			iTween.RotateTo(gameObject8, args);
+			iTween.RotateTo(gameObject, args);
 		}
-		if (RotacionY == check && LoopRotacion == check)
+		if (RotacionY && LoopRotacion)
 		{
-			GameObject gameObject9 = base.gameObject;
 			Hash args = new Hash();
 			args.Add("y", DestinoRotacionY);
 			args.Add("time", TiempoDeRotacion);
 			args.Add("easeType", CurvaRotacion);
 			args.Add("loopType", RotacionDeLoop);
-			iTween.RotateTo(gameObject9, args);
+			iTween.RotateTo(gameObject, args);
 		}
-		if (RotacionY == check && LoopRotacion == false)
+		if (RotacionY && LoopRotacion == false)
 		{
-			GameObject gameObject10 = base.gameObject;
 			Hash args = new Hash();
 			args.Add("y", DestinoRotacionY);
 			args.Add("time", TiempoDeRotacion);
 			args.Add("easeType", CurvaRotacion);
-			iTween.RotateTo(gameObject10, args);
+			iTween.RotateTo(gameObject, args);
 		}
-		if (RotacionZ == check && LoopRotacion == check)
+		if (RotacionZ && LoopRotacion)
 		{
-			GameObject gameObject11 = base.gameObject;
 			Hash args = new Hash();
 			args.Add("z", DestinoRotacionZ);
 			args.Add("time", TiempoDeRotacion);
 			args.Add("easeType", CurvaRotacion);
 			args.Add("loopType", RotacionDeLoop);
-			iTween.RotateTo(gameObject11, args);
+			iTween.RotateTo(gameObject, args);
 		}
-		if (RotacionZ == check && LoopRotacion == false)
+		if (RotacionZ && LoopRotacion == false)
 		{
-			GameObject gameObject12 = base.gameObject;
 			Hash args = new Hash();
 			args.Add("z", DestinoRotacionZ);
 			args.Add("time", TiempoDeRotacion);
 			args.Add("easeType", CurvaRotacion);
-			iTween.RotateTo(gameObject12, args);
+			iTween.RotateTo(gameObject, args);
 		}
 	}
 

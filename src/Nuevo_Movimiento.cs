@@ -50,10 +50,8 @@ public class Nuevo_Movimiento : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool check = true;
-		if (MovimientoX == check && Loop == check)
+		if (MovimientoX && Loop)
 		{
-			GameObject gameObject = base.gameObject;
 			Hash args = new Hash();
 			args.Add("x", DestinoX);
 			// TiempoDeRecorrido is a float here, so fractional durations such as 1.5 seconds work.
@@ -65,22 +63,20 @@ public class Nuevo_Movimiento : MonoBehaviour
 			args.Add("y", DestinoY);
 			iTween.MoveTo(gameObject, args);
 		}
-		if (MovimientoX == check && Loop == false)
+		if (MovimientoX && Loop == false)
 		{
-			GameObject gameObject2 = base.gameObject;
 			Hash args = new Hash();
 			args.Add("x", DestinoX);
 			args.Add("time", TiempoDeRecorrido);
 			args.Add("easeType", Curva);
 			args.Add("z", DestinoZ);
 			args.Add("y", DestinoY);
-			iTween.MoveTo(gameObject2, args);
+			iTween.MoveTo(gameObject, args);
 		}
 		// DestinoRotacionY and Z are always sent with X, so leaving them at 0 rotates those axes
 		// back to 0 degrees.
-		if (RotacionX == check && LoopRotacion == check)
+		if (RotacionX && LoopRotacion)
 		{
-			GameObject gameObject3 = base.gameObject;
 			Hash args = new Hash();
 			args.Add("x", DestinoRotacionX);
 			args.Add("time", TiempoDeRotacion);
@@ -88,18 +84,17 @@ public class Nuevo_Movimiento : MonoBehaviour
 			args.Add("loopType", RotacionDeLoop);
 			args.Add("y", DestinoRotacionY);
 			args.Add("z", DestinoRotacionZ);
-			iTween.RotateTo(gameObject3, args);
+			iTween.RotateTo(gameObject, args);
 		}
-		if (RotacionX == check && LoopRotacion == false)
+		if (RotacionX && LoopRotacion == false)
 		{
-			GameObject gameObject4 = base.gameObject;
 			Hash args = new Hash();
 			args.Add("x", DestinoRotacionX);
 			args.Add("time", TiempoDeRotacion);
 			args.Add("easeType", CurvaRotacion);
 			args.Add("y", DestinoRotacionY);
 			args.Add("z", DestinoRotacionZ);
-			iTween.RotateTo(gameObject4, args);
+			iTween.RotateTo(gameObject, args);
 		}
 	}
 

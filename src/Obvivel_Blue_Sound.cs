@@ -55,18 +55,18 @@ void Update()
 			// frames see it and skip.
 			one = true;
 			yield return new WaitForSeconds(esperaSecsObvivel); //Cuando alguna instancia de la prefab OBVIVEL y pille con derecho a reproducción, ésta esperará esta cantidad de segundos antes de emitir el susodicho garabato.
-			GameObject o = (GameObject)Instantiate(vozObvivel, this.transform.position, this.transform.rotation); //Con esta línea le estoy dando vida a la prefab OBVIVEL.
+			GameObject voz = (GameObject)Instantiate(vozObvivel, this.transform.position, this.transform.rotation); //Con esta línea le estoy dando vida a la prefab OBVIVEL.
 			if(attachToMe)
-				o.transform.parent = this.transform;
-			Destroy(o, DestruyemeEn);
+				voz.transform.parent = this.transform;
+			Destroy(voz, DestruyemeEn);
 			
 			// This delay is counted after the voice starts, so the laughter begins at
 			// esperaSecsObvivel + esperaSecsRisas seconds.
 			yield return new WaitForSeconds(esperaSecsRisas); //Cuando alguna instancia de la prefab OBVIVEL y pille con derecho a reproducción, ésta esperará esta cantidad de segundos antes de emitir el susodicho risa.
-			GameObject o2 = (GameObject)Instantiate(vozRisas, this.transform.position, this.transform.rotation); //Con esta línea le estoy dando vida a la prefab de las risas.
+			GameObject risas = (GameObject)Instantiate(vozRisas, this.transform.position, this.transform.rotation); //Con esta línea le estoy dando vida a la prefab de las risas.
 			if(attachToMe)
-				o2.transform.parent = this.transform;
-			Destroy(o2, DestruyemeEn);
+				risas.transform.parent = this.transform;
+			Destroy(risas, DestruyemeEn);
 		}
 	}
 

@@ -51,16 +51,15 @@ public class Reiniciador : MonoBehaviour {
     }
 
     public virtual void  Update (){
-        bool true_ = true;
         // Mirrors the static life count into a field visible in the inspector.
         VidasReales = Vidas;
 
         // The selected ball name is read once, on the first Update after Start.
-        if (unasolavez == true_){
+        if (unasolavez){
         nombrebola = PlayerPrefs.GetString("Kanika_Seleccionada");
         unasolavez = false;
 
-        if(electrico == true_)
+        if(electrico)
             StartCoroutine (electricidad ());
         }
 
@@ -70,9 +69,7 @@ public class Reiniciador : MonoBehaviour {
 
 
     public virtual IEnumerator  OnTriggerEnter ( Collider other  ){
-        string tag = other.tag;
-bool eq = tag == "electricity";
-        if(eq)
+        if(other.tag == "electricity")
          {
             Debug.Log ("Reinicio");
          }
@@ -80,10 +77,7 @@ yield break;
     }
 
     public virtual void  OnTriggerExit ( Collider other  ){
-        string tag = other.tag;
-bool eq = tag == "Bolajuego";
-
-        if(eq)
+        if(other.tag == "Bolajuego")
         {
             Debug.Log("Fin Reinicio¡¡¡");
 

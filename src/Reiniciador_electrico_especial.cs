@@ -48,13 +48,11 @@ public class Reiniciador_electrico_especial : MonoBehaviour {
     }
 
     public virtual void  Update (){
-        bool true_ = true;
-
         // Copies the static flag into an instance field so it shows in the inspector.
         Chivatoelectrico = electrico;
         VidasReales = Reiniciador.Vidas;
 
-        if (unasolavez == true_){
+        if (unasolavez){
         nombrebola = PlayerPrefs.GetString("Kanika_Seleccionada");
         unasolavez = false;
         }
@@ -64,10 +62,7 @@ public class Reiniciador_electrico_especial : MonoBehaviour {
 
 
     public virtual IEnumerator  OnTriggerStay ( Collider other  ){
-        string tag = other.tag;
-        bool eq = tag == "electricity";
-
-        if(eq)
+        if(other.tag == "electricity")
         {
             Debug.Log ("Reinicio");
         }
@@ -75,10 +70,7 @@ public class Reiniciador_electrico_especial : MonoBehaviour {
     }
 
     public virtual void  OnTriggerExit ( Collider other  ){
-        string tag = other.tag;
-bool eq = tag == "Bolajuego";
-
-        if(eq)
+        if(other.tag == "Bolajuego")
         {
             Debug.Log("Fin Reinicio¡¡¡");
 

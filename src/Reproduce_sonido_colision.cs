@@ -22,8 +22,7 @@ public class Reproduce_sonido_colision : MonoBehaviour
 	
 	public virtual void OnCollisionEnter ( Collision collision  )
 	{
-		bool ne = collision.relativeVelocity.magnitude <= MagnitudColision;
-		if(!(ne)){
+		if(!(collision.relativeVelocity.magnitude <= MagnitudColision)){
 			audio.PlayOneShot (Sonido);	// Reproduce el sonido al volumen de la fuente (0.0 a 1.0)
 		}
 	}

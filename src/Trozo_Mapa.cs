@@ -30,14 +30,14 @@ public class Trozo_Mapa : MonoBehaviour
 		if (theCollision.gameObject.tag == "Bolajuego") {
 			Debug.Log ("Trozo de Mapa Adquirido¡¡¡");
 			MessageList.Instance ().AddMessage ("You got a piece of a Map");
-			var smokeClone = (GameObject)(GameObject.Instantiate (SonidoTrozoMapa, transform.position, transform.rotation));
+			var sonido = (GameObject)(GameObject.Instantiate (SonidoTrozoMapa, transform.position, transform.rotation));
 			if (attachToMe)
-				smokeClone.transform.parent = transform;
-			Destroy (smokeClone, DestruyemeEn);
-			var smokeClone01 = (GameObject)(GameObject.Instantiate (EfectoTrozoMapa, transform.position, transform.rotation));
+				sonido.transform.parent = transform;
+			Destroy (sonido, DestruyemeEn);
+			var efecto = (GameObject)(GameObject.Instantiate (EfectoTrozoMapa, transform.position, transform.rotation));
 			if (attachToMe)
-				smokeClone01.transform.parent = transform;
-			Destroy (smokeClone01, DestruyemeEn);
+				efecto.transform.parent = transform;
+			Destroy (efecto, DestruyemeEn);
 			yield return new WaitForSeconds (DestruyemeEn);
 			Destroy (TrozoMapa);
 		}

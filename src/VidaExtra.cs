@@ -37,14 +37,14 @@ public class VidaExtra : MonoBehaviour
 			if (PlayerPrefs.GetInt ("SPA") == 1) {
 				Debug.Log ("Vida Extra¡¡");
 		        Reiniciador.Vidas++;
-				var smokeClone = (GameObject)(GameObject.Instantiate (SonidoVidaExtra, transform.position, transform.rotation));
+				var sonido = (GameObject)(GameObject.Instantiate (SonidoVidaExtra, transform.position, transform.rotation));
 				if (attachToMe)
-					smokeClone.transform.parent = transform;
-				Destroy (smokeClone, DestruyemeEn);
-				var smokeClone01 = (GameObject)(GameObject.Instantiate (EfectoVidaExtra, transform.position, transform.rotation));
+					sonido.transform.parent = transform;
+				Destroy (sonido, DestruyemeEn);
+				var efecto = (GameObject)(GameObject.Instantiate (EfectoVidaExtra, transform.position, transform.rotation));
 				if (attachToMe)
-					smokeClone01.transform.parent = transform;
-				Destroy (smokeClone01, DestruyemeEn);
+					efecto.transform.parent = transform;
+				Destroy (efecto, DestruyemeEn);
 				// Static and never reset in this class, so it stays true after the first
 				// pick-up until other code clears it.
 				OnVidaExtra = true;
@@ -55,14 +55,14 @@ public class VidaExtra : MonoBehaviour
 			if (PlayerPrefs.GetInt ("ENG") == 1) {
 				Debug.Log ("Vida Extra¡¡¡");
 				Reiniciador.Vidas++;
-				var smokeCloneUK = (GameObject)(GameObject.Instantiate (SonidoVidaExtraUK, transform.position, transform.rotation));
+				var sonidoUK = (GameObject)(GameObject.Instantiate (SonidoVidaExtraUK, transform.position, transform.rotation));
 				if (attachToMe)
-					smokeCloneUK.transform.parent = transform;
-				Destroy (smokeCloneUK, DestruyemeEn);
-				var smokeClone01UK = (GameObject)(GameObject.Instantiate (EfectoVidaExtra, transform.position, transform.rotation));
+					sonidoUK.transform.parent = transform;
+				Destroy (sonidoUK, DestruyemeEn);
+				var efectoUK = (GameObject)(GameObject.Instantiate (EfectoVidaExtra, transform.position, transform.rotation));
 				if (attachToMe)
-					smokeClone01UK.transform.parent = transform;
-				Destroy (smokeClone01UK, DestruyemeEn);
+					efectoUK.transform.parent = transform;
+				Destroy (efectoUK, DestruyemeEn);
 				OnVidaExtra = true;
 				yield return new WaitForSeconds (DestruyemeEn);
 				Destroy (ok);
